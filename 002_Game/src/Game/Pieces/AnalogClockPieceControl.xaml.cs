@@ -1,0 +1,39 @@
+using System;
+using TouchGame.Utils;
+
+namespace TouchGame.Game.Pieces;
+
+public sealed partial class AnalogClockPieceControl : PieceControl
+{
+	private TimeSpan __time;
+	
+	public TimeSpan Time
+	{
+		get => __time;
+		set
+		{
+			if (__time != value)
+			{
+				__time = value;
+				UpdateTimeUI();
+			}
+		}
+	}
+	
+	public AnalogClockPieceControl()
+	{
+		InitializeComponent();
+		_clockImage.Source = ImageSourceHelper.GetImageSource("TouchGame.Game.Pieces.Assets.Clock.png");
+		_minuteHand.Source = ImageSourceHelper.GetImageSource("TouchGame.Game.Pieces.Assets.MinuteHand.png");
+		_hourHand.Source = ImageSourceHelper.GetImageSource("TouchGame.Game.Pieces.Assets.HourHand.png");
+	}
+	
+	private void UpdateTimeUI()
+	{
+		var hoursRotationDeg = (double)Time.TotalHours / 12 * 360;
+		_hourHand.Rotation = hoursRotationDeg;
+
+		var minutesRotationDeg = (double)Time.TotalMinutes / 60 * 360;
+		_minuteHand.Rotation = minutesRotationDeg;
+	}
+}

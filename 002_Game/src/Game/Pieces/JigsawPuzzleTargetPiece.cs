@@ -1,0 +1,18 @@
+namespace TouchGame.Game.Pieces
+{
+    public class JigsawPuzzleTargetPiece : Piece
+    {
+        public JigsawPuzzleTargetPiece()
+        {
+            PieceControl = new JigsawPuzzleTargetPieceControl();
+            BorderStyle = BorderStyle.Hidden;
+        }
+
+        public override Piece Clone()
+        {
+            var clone = new TransparentPiece();
+            CloneToPiece(clone);
+            return clone;
+        }
+    }
+}

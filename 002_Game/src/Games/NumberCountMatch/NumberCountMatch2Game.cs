@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Common.Utils;
+using TouchGame.Game.Pieces;
+
+namespace TouchGame.Game.Games
+{
+    class NumberCountMatch2Game : Game
+    {
+        #region Constructors
+
+        public NumberCountMatch2Game()
+        {
+            LevelIds = GenerateLevelIds(16);
+        }
+
+        #endregion
+
+        #region Properties
+
+        public override Guid Id => new Guid("CE52708F-958E-4EC3-8C34-2DC74CA93400");
+        
+        public override string Name => AppResources.Game_NumberCountMatch2;
+
+        public override List<Guid> LevelIds { get; set; }
+
+        public override string GameImageSource => "TouchGame.Game.Games.NumbersCategoryAssets.Numbers6GameImage.png";
+
+        #endregion
+
+        #region Implementation
+
+        public override string GetLevelImageSource(Guid levelId)
+        {
+            return null;
+        }
+
+        public override Level GetLevel(Guid levelId)
+        {
+            if (!LevelIds.Contains(levelId))
+            {
+                return null;
+            }
+
+            var levelIndex = LevelIds.IndexOf(levelId);
+            var level = new Level(levelId, levelIndex);
+
+            if (levelIndex < 8)
+            {
+                level.Pieces.AddRange(BuildLevelPieces(levelIndex + 3, false));
+            }
+            else
+            {
+                level.Pieces.AddRange(BuildLevelPieces(levelIndex - 5, true));
+            }
+
+            return level;
+        }
+
+        #endregion
+
+        public static int[] TheNumbers = [0, 1, 2, 3, 4, 5, 6, 7, 8, 9];
+        public static IEnumerable<Piece> BuildLevelPieces(int targetPieceCount, bool randomTargetNumbers)
+        {
+            List<Piece> pieces = [];
+            List<Piece> targetPieces = [];
+            List<Piece> choicePieces = [];
+            List<Piece> numberPieces = [];
+            List<int> targetNumbers;
+            if (randomTargetNumbers)
+            {
+                targetNumbers = GetRandomValues(TheNumbers.Cast<object>().ToList(), targetPieceCount, true).Cast<int>().ToList();
+            }
+            else
+            {
+                targetNumbers = TheNumbers.SubList(0, targetPieceCount).ToList();
+            }
+            const int count = 10;
+
+            // Counts
+            foreach (var number in targetNumbers)
+            {
+
+                ImagePiece theWordPiece = new()
+                {
+                    ImageSource = CountMatch1Game.ResolveDiceImageSource(number),
+                    BackgroundColor = Microsoft.Maui.Graphics.Color.FromRgb(211, 211, 211),
+                    ShowBorder = false,
+                    Behaviour = Behaviour.Fixed,
+                    Id = number.ToString()
+                };
+
+                targetPieces.Add(theWordPiece);
+            }
+
+            // Snaps
+            foreach (var piece in targetPieces)
+            {
+                Piece snapPiece = new TextPiece
+                {
+                    Behaviour = Behaviour.SnapTarget,
+                    Text = "?",
+                    ValidSnapPieces = [piece.Id]
+                };
+
+                choicePieces.Add(snapPiece);
+            }
+
+            // Numbers
+            foreach (var number in TheNumbers)
+            {
+                Piece numberPiece = new TextPiece
+                {
+                    Text = number.ToString()
+                };
+                numberPiece.Behaviour = Behaviour.Draggable;
+                numberPiece.Id = number.ToString();
+                numberPieces.Add(numberPiece);
+            }
+
+            // Shuffle number piece
+            numberPieces.Shuffle();
+
+            // Arrange pieces
+            ArrangePiecesStretch(targetPieces, count, 0.5, true, 0.2, 0, 1);
+            ArrangePiecesStretch(choicePieces, count, 0.5, true, 0.2 + targetPieces[0].Size.Height * 1.2, 0, 1);
+            ArrangePiecesStretch(numberPieces.SubList(0, Math.Min(numberPieces.Count, 10)), count, 0.5, true, 0.8, 0, 1);
+
+            // Return all pieces
+            pieces.AddRange(targetPieces);
+            pieces.AddRange(choicePieces);
+            pieces.AddRange(numberPieces);
+            return pieces;
+        }
+    }
+}

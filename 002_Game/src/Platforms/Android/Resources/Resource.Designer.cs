@@ -1,0 +1,6 @@
+namespace TouchGame
+{
+    public class Resource: _Microsoft.Android.Resource.Designer.ResourceConstant
+    {
+    }
+}

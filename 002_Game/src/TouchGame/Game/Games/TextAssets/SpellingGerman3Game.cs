@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Common.Utils;
+using static TouchGame.Game.Games.SpellingEnglish1Game;
+
+namespace TouchGame.Game.Games;
+
+class SpellingGerman3Game : Game
+{
+    public List<WordInfo> _wordInfos;
+
+
+    public override Guid Id => new("96f5f129-9090-47ae-9c95-912858080300");
+    public override string Name => AppResources.Game_SpellingGerman3;
+    public override List<Guid> LevelIds { get; set;}
+    public override string GameImageSource => "TouchGame.Game.Games.SpellingAssets.SpellingGerman3GameImage.png";
+
+    public SpellingGerman3Game()
+    {
+        _wordInfos = AllWordInfos.Where(x => !string.IsNullOrWhiteSpace(x.GermanWord) && x.GermanWord.Length <= 10).ToList();
+        _wordInfos.Shuffle();
+        _wordInfos = _wordInfos.OrderBy(x => x.GermanWord.Length).ToList();
+        LevelIds = GenerateLevelIds(_wordInfos.Count / 2);
+    }
+
+    public override string GetLevelImageSource(Guid levelId)
+    {
+        return null;
+    }
+
+    public override Level GetLevel(Guid levelId)
+    {
+        if (!LevelIds.Contains(levelId)) return null;
+        var levelNumber = LevelIds.IndexOf(levelId);
+        var level = new Level(levelId, levelNumber);
+        level.Pieces.AddRange(SpellingEnglish3Game.BuildLevelPieces(_wordInfos, WordInfo.Language.German, levelNumber));
+        return level;
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Common.Utils;
+using static TouchGame.Game.Games.SpellingEnglish1Game;
+
+namespace TouchGame.Game.Games;
+
+class SpellingSpanish1Game : Game
+{
+    public List<WordInfo> _wordInfos;
+
+    public override Guid Id => new("71FBEC3C-39DF-49D0-9F79-B9FC9DC47300");
+    public override string Name => AppResources.Game_SpellingSpanish1;
+    public override List<Guid> LevelIds { get; set;}
+    public override string GameImageSource => "TouchGame.Game.Games.SpellingAssets.SpellingSpanish1GameImage.png";
+    
+    public SpellingSpanish1Game()
+    {
+        _wordInfos = AllWordInfos.Where(x => !string.IsNullOrWhiteSpace(x.SpanishWord) && x.SpanishWord.Length <= 10).ToList();
+        _wordInfos.Shuffle();
+        _wordInfos = _wordInfos.OrderBy(x => x.SpanishWord.Length).ToList();
+        LevelIds = GenerateLevelIds(_wordInfos.Count / 3);
+    }
+    
+    public override string GetLevelImageSource(Guid levelId)
+    {
+        return null;
+    }
+
+    public override Level GetLevel(Guid levelId)
+    {
+        if (!LevelIds.Contains(levelId)) return null;
+        var levelNumber = LevelIds.IndexOf(levelId);
+        var level = new Level(levelId, levelNumber);
+        level.Pieces.AddRange(BuildLevelPieces(_wordInfos, WordInfo.Language.Spanish, levelNumber));
+        return level;
+    }
+}
