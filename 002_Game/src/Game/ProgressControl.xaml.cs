@@ -39,7 +39,8 @@ public partial class ProgressControl : ContentView
             (value, tag) =>
             {
                 _progressBoxView.WidthRequest = value;
-            }
+            },
+            null
         );
     }
 }

@@ -1,6 +1,4 @@
 using Common.UI.ViewController;
-using Common.UI.ViewController.ViewControllerPageAnimations;
-using Common.UI.Views.Widgets;
 using Plugin.Maui.Audio;
 using TouchGame.UI.Common.Pages;
 using TouchGame.Utils;

@@ -40,7 +40,7 @@ namespace Common.Utils
 					foreach (Element element in layout.Children) {
 						var elementAsView = element as View;
 						if (elementAsView != null) {
-							SetRandomBackgroundColorsOnVisualTree (elementAsView);
+							SetRandomBackgroundColorsOnVisualTree (elementAsView, excludeViews);
 						}
 					}
 				}
@@ -48,7 +48,7 @@ namespace Common.Utils
 					foreach (IView element in layout2.Children) {
 						var elementAsView = element as View;
 						if (elementAsView != null) {
-							SetRandomBackgroundColorsOnVisualTree (elementAsView);
+							SetRandomBackgroundColorsOnVisualTree (elementAsView, excludeViews);
 						}
 					}
 				}

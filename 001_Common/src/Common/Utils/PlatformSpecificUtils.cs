@@ -1,12 +1,9 @@
 #region Using
 
 using Microsoft.Maui.ApplicationModel;
-using Microsoft.Maui.ApplicationModel.Communication;
 using Microsoft.Maui.Controls;
-using Microsoft.Maui.Devices;
 using Microsoft.Maui.Dispatching;
 using Microsoft.Maui.Graphics;
-using Microsoft.Maui.Media;
 using Microsoft.Maui.Storage;
 
 #endregion
@@ -34,6 +31,15 @@ namespace Common.Utils
 		public string Test ()
 		{
 			return ("Android implementation");
+		}
+
+		#endregion
+
+		#region OpenRateAppStorePage
+
+		public async Task OpenRateAppStorePage ()
+		{
+			await Launcher.OpenAsync ("market://details?id=" + AppInfo.PackageName);
 		}
 
 		#endregion

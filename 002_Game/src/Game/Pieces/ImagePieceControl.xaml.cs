@@ -1,5 +1,4 @@
 using Microsoft.Maui.Graphics;
-using Microsoft.Maui.Controls.Shapes;
 using Rect = Microsoft.Maui.Graphics.Rect;
 
 using TouchGame.Utils;

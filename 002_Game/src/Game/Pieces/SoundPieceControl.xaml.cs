@@ -49,7 +49,7 @@ namespace TouchGame.Game.Pieces
                 {
                     if (_soundPlaying)
                     {
-                        AnimationHelper.Scale(_image, duration: TimeSpan.FromMilliseconds(duration), scale: 1.2, completedCallback: AnimationCompleteDelegate);
+                        AnimationHelper.Scale(_image, duration: TimeSpan.FromMilliseconds(duration), easing: Easing.Linear, targetScale: 1.2, completeCallbackDelegate: AnimationCompleteDelegate);
                         _animating = true;
                     }
                 }
@@ -57,11 +57,11 @@ namespace TouchGame.Game.Pieces
                 {
                     if (_soundPlaying)
                     {
-                        AnimationHelper.Scale(_image, duration: TimeSpan.FromMilliseconds(2 * duration), scale: 0.8, completedCallback: AnimationCompleteDelegate);
+                        AnimationHelper.Scale(_image, duration: TimeSpan.FromMilliseconds(2 * duration), easing: Easing.Linear, targetScale: 0.8, completeCallbackDelegate: AnimationCompleteDelegate);
                     }
                     else
                     {
-                        AnimationHelper.Scale(_image, duration: TimeSpan.FromMilliseconds(duration), scale: 1.0, completedCallback: AnimationCompleteDelegate);
+                        AnimationHelper.Scale(_image, duration: TimeSpan.FromMilliseconds(duration), easing: Easing.Linear, targetScale: 1.0, completeCallbackDelegate: AnimationCompleteDelegate);
                     }
                     _animating = true;
                 }
@@ -69,11 +69,11 @@ namespace TouchGame.Game.Pieces
                 {
                     if (_soundPlaying)
                     {
-                        AnimationHelper.Scale(_image, duration: TimeSpan.FromMilliseconds(2 * duration), scale: 1.2, completedCallback: AnimationCompleteDelegate);
+                        AnimationHelper.Scale(_image, duration: TimeSpan.FromMilliseconds(2 * duration), easing: Easing.Linear, targetScale: 1.2, completeCallbackDelegate: AnimationCompleteDelegate);
                     }
                     else
                     {
-                        AnimationHelper.Scale(_image, duration: TimeSpan.FromMilliseconds(duration), scale: 1.0, completedCallback: AnimationCompleteDelegate);
+                        AnimationHelper.Scale(_image, duration: TimeSpan.FromMilliseconds(duration), easing: Easing.Linear, targetScale: 1.0, completeCallbackDelegate: AnimationCompleteDelegate);
                     }
                     _animating = true;
                 }

@@ -1,4 +1,3 @@
-using Common.Models;
 using Microsoft.Maui.Controls;
 
 namespace TouchGame.Game.Pieces

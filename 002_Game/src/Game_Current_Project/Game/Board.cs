@@ -158,10 +158,10 @@ namespace TouchGame.Game
                         pieceWrapperControl.Type = (piece.BorderStyle == BorderStyle.Hidden) ? PieceWrapperControl.BorderType.Hidden : PieceWrapperControl.BorderType.SnapTarget;
                         break;
                     case Behaviour.Draggable:
-                        pieceWrapperControl.Type = (piece.BorderStyle == BorderStyle.Hidden) ? PieceWrapperControl.BorderType.Hidden : PieceWrapperControl.BorderType.Movable;
+                        pieceWrapperControl.Type = (piece.BorderStyle == BorderStyle.Hidden) ? PieceWrapperControl.BorderType.Hidden : PieceWrapperControl.BorderType.Draggable;
                         break;
                     case Behaviour.Fixed:
-                        pieceWrapperControl.Type = (piece.BorderStyle == BorderStyle.Hidden) ? PieceWrapperControl.BorderType.Hidden : PieceWrapperControl.BorderType.Fixed;
+                        pieceWrapperControl.Type = (piece.BorderStyle == BorderStyle.Hidden) ? PieceWrapperControl.BorderType.Hidden : PieceWrapperControl.BorderType.Passive;
                         break;
                 }
                 if (piece.AbsoluteBounds == Rect.Zero)

@@ -4,8 +4,6 @@ using Microsoft.Maui.Graphics;
 
 using System.Linq;
 
-using TouchGame.Game.Levels;
-
 namespace TouchGame.Game.Games;
 
 class SameImage1Game : Game

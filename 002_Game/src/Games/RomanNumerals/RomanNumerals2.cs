@@ -4,7 +4,6 @@ using Microsoft.Maui.Graphics;
 
 using System.Linq;
 
-using TouchGame.Game.Levels;
 using TouchGame.Utils;
 
 namespace TouchGame.Game.Games;
@@ -46,9 +45,9 @@ class RomanNumerals2Game : Game
         return createdLevel;
     }
 
-    public static IEnumerable<Pieces.Piece> BuildLevelPieces(bool resultIsRoman, List<int> romanNumerals, int section, int sectionCount)
+    public static IEnumerable<Piece> BuildLevelPieces(bool resultIsRoman, List<int> romanNumerals, int section, int sectionCount)
     {
-        var newPieces = new List<Pieces.Piece>();
+        var newPieces = new List<Piece>();
 
         var legendSize = new Size(1.2342857142857144 / GetScreenAspectRatio(), 0.06);
         if (legendSize.Width > 1)
@@ -72,7 +71,7 @@ class RomanNumerals2Game : Game
         var tmp = 0d;
         for (var i = 0; i < 4; i++)
         {
-            var pieces = new List<Pieces.Piece>();
+            var pieces = new List<Piece>();
             pieces.Add(new Pieces.TextPiece()
             {
                 Behaviour = Behaviour.Fixed,
@@ -125,7 +124,7 @@ class RomanNumerals2Game : Game
         showRomanNumerals.Shuffle();
 
         var tmp2 = 0d;
-        var pieces1 = new List<Pieces.Piece>();
+        var pieces1 = new List<Piece>();
         for (var i = 0; i < 8; i++)
         {
             pieces1.Add(new Pieces.TextPiece()
@@ -139,7 +138,7 @@ class RomanNumerals2Game : Game
         tmp2 = pieces1[0].Size.Height;
 
 
-        var pieces2 = new List<Pieces.Piece>();
+        var pieces2 = new List<Piece>();
         for (var i = 8; i < 16; i++)
         {
             pieces2.Add(new Pieces.TextPiece()

@@ -4,7 +4,6 @@ using Microsoft.Maui.Graphics;
 
 using System.Linq;
 
-using TouchGame.Game.Levels;
 using TouchGame.Utils;
 
 namespace TouchGame.Game.Games;

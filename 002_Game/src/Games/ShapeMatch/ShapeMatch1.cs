@@ -1,7 +1,6 @@
 using Common.Utils;
 using System.Linq;
 using Microsoft.Maui.Graphics;
-using TouchGame.Game.Levels;
 using TouchGame.Game.Pieces;
 
 namespace TouchGame.Game.Games;
@@ -54,22 +53,27 @@ class ShapeMatch1Game : Game
         return createdLevel;
     }
 
-    public static IEnumerable<Pieces.Piece> BuildLevelPieces(int targetPieceCount, int dragPieceCount, bool randomShapeColor, bool randomBackgroundColor)
+    public static IEnumerable<Piece> BuildLevelPieces(int targetPieceCount, int dragPieceCount, bool randomShapeColor, bool randomBackgroundColor)
     {
-        var typeValuesList = GetRandomValuesLists(
-            new()
-            {
-                TheShapeTypes.Cast<object>().ToList(),
-                TheShapeColors.Cast<object>().ToList(),
-                TheShapeBackgroundColors.Cast<object>().ToList()
-            },
-            dragPieceCount,
-            true
-            ); // 0 indicates shape type, 1 shape color, 2 background color
+        List<List<object>> typeValuesList;
+        do
+        {
+            typeValuesList = GetRandomValuesLists(
+                new()
+                {
+                    TheShapeTypes.Cast<object>().ToList(),
+                    TheShapeColors.Cast<object>().ToList(),
+                    TheShapeBackgroundColors.Cast<object>().ToList()
+                },
+                dragPieceCount,
+                true,
+                100
+                ); // 0 indicates shape type, 1 shape color, 2 background color
+        } while (typeValuesList == null);
 
-        var newPieces = new List<Pieces.Piece>();
+        var newPieces = new List<Piece>();
 
-        var targetPieces = new List<Pieces.Piece>();
+        var targetPieces = new List<Piece>();
         for (var i = 0; i < targetPieceCount; i++)
         {
             var args = typeValuesList[i];
@@ -78,14 +82,14 @@ class ShapeMatch1Game : Game
                 // the shape here and down below should always be the same because this is a string based comparison
                 ShapeType = (ShapePiece.ShapeTypes)args[0],
                 ShapeColor = randomShapeColor ? (ShapePiece.ShapeColors)args[1] : ShapePiece.ShapeColors.DarkBlue,
-                ShapeBackgroundColor = randomBackgroundColor ? (ShapePiece.ShapeColors)args[2] : ShapePiece.ShapeColors.Default
+                ShapeBackgroundColor = randomBackgroundColor ? (ShapePiece.ShapeColors)args[2] : ShapePiece.ShapeColors.White
             };
             piece.Behaviour = Behaviour.Fixed;
             piece.Id = i.ToString(); // the ID of each shape is just a number as a string, this is used for answer checking
             targetPieces.Add(piece);
         }
 
-        var snapPieces = new List<Pieces.Piece>();
+        var snapPieces = new List<Piece>();
         foreach (var piece in targetPieces)
         {
             var questionmarkPiece = new Pieces.TextPiece()
@@ -97,7 +101,7 @@ class ShapeMatch1Game : Game
             snapPieces.Add(questionmarkPiece);
         }
 
-        var dragPieces = new List<Pieces.Piece>();
+        var dragPieces = new List<Piece>();
         for (var i = 0; i < dragPieceCount; i++)
         {
             var args = typeValuesList[i];
@@ -105,7 +109,7 @@ class ShapeMatch1Game : Game
             {
                 ShapeType = (ShapePiece.ShapeTypes)args[0],
                 ShapeColor = randomShapeColor ? (ShapePiece.ShapeColors)args[1] : ShapePiece.ShapeColors.DarkBlue,
-                ShapeBackgroundColor = randomBackgroundColor ? (ShapePiece.ShapeColors)args[2] : ShapePiece.ShapeColors.Default
+                ShapeBackgroundColor = randomBackgroundColor ? (ShapePiece.ShapeColors)args[2] : ShapePiece.ShapeColors.White
             };
             piece.Behaviour = Behaviour.Draggable;
             piece.Id = i.ToString();

@@ -1,6 +1,5 @@
 using Common;
 using Common.Ads;
-using Common.UI;
 using Common.UI.Animation;
 using Common.Utils;
 using Plugin.Maui.Audio;

@@ -60,7 +60,11 @@ namespace TouchGame.Game.Games
             for (var colorIndex = 0; colorIndex < colorCount; colorIndex++)
                 allColors.Add(TheColors.Cast<object>().ToList());
 
-            var chosenColors = Game.GetRandomValuesLists(allColors, dragPieceCount, true);
+            List<List<object>> chosenColors;
+            do
+            {
+                chosenColors = Game.GetRandomValuesLists(allColors, dragPieceCount, true, 100);
+            } while (chosenColors == null);
 
             var result = new List<Piece>();
 

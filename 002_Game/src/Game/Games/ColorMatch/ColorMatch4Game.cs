@@ -13,7 +13,7 @@ namespace TouchGame.Game.Games
             LevelIds = GenerateLevelIds(24);  // Number of levels.
         }
 
-        public override Guid Id => new Guid("5D9F7912-A3E9-48A2-927E-256D15333100");
+        public override Guid Id => new Guid("8B4E2C61-5F3A-4D7B-9C1E-3A6F2D7E4B00");
 
         public override string Name => AppResources.Game_ColorMatch4;
 

@@ -117,12 +117,12 @@ internal class SpellingEnglish1Game : Game
 
         dragPieces.Shuffle();
 
-        ArrangePiecesStretch(piecesContainer1, pieceNumber: piecesContainer1.Count, setSize: 0.2, center: true, setYPosition: 0.2);
+        ArrangePiecesStretch(piecesContainer1, maxPieceCount: piecesContainer1.Count, sizeGapRatio: 0.2, horizontal: true, offsetWidthHeight: 0.2);
         var container1Height = piecesContainer1[0].Size.Height;
-        ArrangePiecesStretch(piecesContainer2, pieceNumber: piecesContainer2.Count, setSize: 0.2, center: true, setYPosition: 0.2 + container1Height * 1.5);
-        ArrangePiecesStretch(piecesContainer3, pieceNumber: piecesContainer2.Count, setSize: 0.2, center: true, setYPosition: 0.2 + container1Height * 1.5 * 2);
+        ArrangePiecesStretch(piecesContainer2, maxPieceCount: piecesContainer2.Count, sizeGapRatio: 0.2, horizontal: true, offsetWidthHeight: 0.2 + container1Height * 1.5);
+        ArrangePiecesStretch(piecesContainer3, maxPieceCount: piecesContainer2.Count, sizeGapRatio: 0.2, horizontal: true, offsetWidthHeight: 0.2 + container1Height * 1.5 * 2);
 
-        ArrangePiecesStretch(dragPieces, pieceNumber: dragPieces.Count, setSize: 0.2, center: true, setYPosition: 0.8);
+        ArrangePiecesStretch(dragPieces, maxPieceCount: dragPieces.Count, sizeGapRatio: 0.2, horizontal: true, offsetWidthHeight: 0.8);
 
         return piecesContainer1.Concat(piecesContainer2).Concat(piecesContainer3).Concat(dragPieces);
     }

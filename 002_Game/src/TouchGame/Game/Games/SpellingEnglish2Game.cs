@@ -66,20 +66,20 @@ internal class SpellingEnglish2Game : Game
             dragPieces.Add(new TransparentPiece());
         }
 
-        ArrangePiecesStretch(piecesContainer1, pieceNumber: 5, setSize: 0.2, center: true, setYPosition: 0.2, minX: 0, maxX: 0.5);
+        ArrangePiecesStretch(piecesContainer1, maxPieceCount: 5, sizeGapRatio: 0.2, horizontal: true, offsetWidthHeight: 0.2, minSpan: 0, maxSpan: 0.5);
         AdjustPieceSizeAndPositionOverPieces(piecesContainer1[1], piecesContainer1.SubList(1, 3).ToList());
         var container1Height = piecesContainer1[0].Size.Height;
-        ArrangePiecesStretch(piecesContainer2, pieceNumber: 5, setSize: 0.2, center: true, setYPosition: 0.2, minX: 0.5, maxX: 1);
+        ArrangePiecesStretch(piecesContainer2, maxPieceCount: 5, sizeGapRatio: 0.2, horizontal: true, offsetWidthHeight: 0.2, minSpan: 0.5, maxSpan: 1);
         AdjustPieceSizeAndPositionOverPieces(piecesContainer2[1], piecesContainer2.SubList(1, 3).ToList());
         
-        ArrangePiecesStretch(piecesContainer3, pieceNumber: 5, setSize: 0.2, center: true, setYPosition: 0.2 + container1Height  * 1.5, minX: 0, maxX: 0.5);
+        ArrangePiecesStretch(piecesContainer3, maxPieceCount: 5, sizeGapRatio: 0.2, horizontal: true, offsetWidthHeight: 0.2 + container1Height  * 1.5, minSpan: 0, maxSpan: 0.5);
         AdjustPieceSizeAndPositionOverPieces(piecesContainer3[1], piecesContainer3.SubList(1, 3).ToList());
-        ArrangePiecesStretch(piecesContainer4, pieceNumber: 5, setSize: 0.2, center: true, setYPosition: 0.2 + container1Height  * 1.5, minX: 0.5, maxX: 1);
+        ArrangePiecesStretch(piecesContainer4, maxPieceCount: 5, sizeGapRatio: 0.2, horizontal: true, offsetWidthHeight: 0.2 + container1Height  * 1.5, minSpan: 0.5, maxSpan: 1);
         AdjustPieceSizeAndPositionOverPieces(piecesContainer4[1], piecesContainer4.SubList(1, 3).ToList());
 
-        ArrangePiecesStretch(dragPieces.GetRange(0, dragPieces.Count/2), pieceNumber: dragPieces.Count/2, setSize: 0.5, center: true, setYPosition: 0.8, minX: 0, maxX: 1);
+        ArrangePiecesStretch(dragPieces.GetRange(0, dragPieces.Count/2), maxPieceCount: dragPieces.Count/2, sizeGapRatio: 0.5, horizontal: true, offsetWidthHeight: 0.8, minSpan: 0, maxSpan: 1);
         var dragPiecesHeight = dragPieces[0].Size.Height;
-        ArrangePiecesStretch(dragPieces.GetRange(dragPieces.Count / 2, dragPieces.Count/2), pieceNumber: dragPieces.Count/2, setSize: 0.5, center: true, setYPosition: 0.8 - dragPiecesHeight * 1.2, minX: 0, maxX: 1);
+        ArrangePiecesStretch(dragPieces.GetRange(dragPieces.Count / 2, dragPieces.Count/2), maxPieceCount: dragPieces.Count/2, sizeGapRatio: 0.5, horizontal: true, offsetWidthHeight: 0.8 - dragPiecesHeight * 1.2, minSpan: 0, maxSpan: 1);
 
         for (int i = 0; i < 8; i++)
         {

@@ -6,7 +6,6 @@ using Android.Views;
 using AndroidX.Core.Content;
 using Common.Ads;
 using Android.Gms.Ads;
-using Common.Platforms.Android.Widgets;
 namespace TouchGame;
 
 [Activity(Theme = "@style/Maui.SplashTheme", MainLauncher = true, ScreenOrientation = ScreenOrientation.Landscape, ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation | ConfigChanges.UiMode | ConfigChanges.ScreenLayout | ConfigChanges.SmallestScreenSize | ConfigChanges.Density)]

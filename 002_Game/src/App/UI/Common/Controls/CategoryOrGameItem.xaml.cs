@@ -3,7 +3,6 @@ using System;
 using AbsoluteLayout = Microsoft.Maui.Controls.AbsoluteLayout;
 using Grid = Microsoft.Maui.Controls.Grid;
 using Image = Microsoft.Maui.Controls.Image;
-using TouchGame.Sound;
 using TouchGame.Utils;
 
 namespace TouchGame.UI.Common.Controls;

@@ -1,4 +1,3 @@
-using Common.Dependencies;
 using Common.Utils;
 using TouchGame.Game.Pieces;
 using Microsoft.Maui.Controls;

@@ -1,4 +1,3 @@
-using Common.Dependencies;
 using Common.Utils;
 using Microsoft.Maui.Layouts;
 using Color = Microsoft.Maui.Graphics.Color;

@@ -1,0 +1,116 @@
+using global::System;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Internals;
+
+namespace TouchGame.Game.Pieces
+{
+	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
+	[global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+	public partial class JigsawPuzzlePieceControl : TouchGame.Game.PieceControl
+	{
+		[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
+		private Microsoft.Maui.Controls.Grid _grid;
+
+		[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
+		private Microsoft.Maui.Controls.Image _image;
+
+		[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
+		private Microsoft.Maui.Controls.BoxView _topBorderViewBox;
+
+		[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
+		private Microsoft.Maui.Controls.BoxView _leftBorderViewBox;
+
+		[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
+		private Microsoft.Maui.Controls.BoxView _bottomBorderViewBox;
+
+		[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
+		private Microsoft.Maui.Controls.BoxView _rightBorderViewBox;
+
+		/// <summary>
+		/// Initializes the component.
+		/// </summary>
+		[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
+		[global::System.Diagnostics.CodeAnalysis.MemberNotNullAttribute(nameof(_grid), nameof(_image), nameof(_topBorderViewBox), nameof(_leftBorderViewBox), nameof(_bottomBorderViewBox), nameof(_rightBorderViewBox))]
+		private void InitializeComponent()
+		{
+			#pragma warning disable CA1416
+			var __Grid_Grid1 = new Microsoft.Maui.Controls.Grid
+			{
+			};
+			var __Image_Image1 = new Microsoft.Maui.Controls.Image
+			{
+			};
+			var __AbsoluteLayout_AbsoluteLayout1 = new Microsoft.Maui.Controls.AbsoluteLayout
+			{
+			};
+			var __BoxView_BoxView1 = new Microsoft.Maui.Controls.BoxView
+			{
+			};
+			var __BoxView_BoxView2 = new Microsoft.Maui.Controls.BoxView
+			{
+			};
+			var __BoxView_BoxView3 = new Microsoft.Maui.Controls.BoxView
+			{
+			};
+			var __BoxView_BoxView4 = new Microsoft.Maui.Controls.BoxView
+			{
+			};
+			NameScope.SetNameScope(this, NameScope.GetNameScope(this) ?? new NameScope());
+			NameScope.SetNameScope(__Grid_Grid1, NameScope.GetNameScope(this));
+			(NameScope.GetNameScope(__Grid_Grid1)).RegisterName("_grid", __Grid_Grid1);
+			if (__Grid_Grid1.StyleId is null)
+				__Grid_Grid1.StyleId = "_grid";
+			_grid = __Grid_Grid1;
+			NameScope.SetNameScope(__Image_Image1, NameScope.GetNameScope(this));
+			(NameScope.GetNameScope(__Image_Image1)).RegisterName("_image", __Image_Image1);
+			if (__Image_Image1.StyleId is null)
+				__Image_Image1.StyleId = "_image";
+			_image = __Image_Image1;
+			NameScope.SetNameScope(__BoxView_BoxView1, NameScope.GetNameScope(this));
+			(NameScope.GetNameScope(__BoxView_BoxView1)).RegisterName("_topBorderViewBox", __BoxView_BoxView1);
+			if (__BoxView_BoxView1.StyleId is null)
+				__BoxView_BoxView1.StyleId = "_topBorderViewBox";
+			_topBorderViewBox = __BoxView_BoxView1;
+			NameScope.SetNameScope(__BoxView_BoxView2, NameScope.GetNameScope(this));
+			(NameScope.GetNameScope(__BoxView_BoxView2)).RegisterName("_leftBorderViewBox", __BoxView_BoxView2);
+			if (__BoxView_BoxView2.StyleId is null)
+				__BoxView_BoxView2.StyleId = "_leftBorderViewBox";
+			_leftBorderViewBox = __BoxView_BoxView2;
+			NameScope.SetNameScope(__BoxView_BoxView3, NameScope.GetNameScope(this));
+			(NameScope.GetNameScope(__BoxView_BoxView3)).RegisterName("_bottomBorderViewBox", __BoxView_BoxView3);
+			if (__BoxView_BoxView3.StyleId is null)
+				__BoxView_BoxView3.StyleId = "_bottomBorderViewBox";
+			_bottomBorderViewBox = __BoxView_BoxView3;
+			NameScope.SetNameScope(__BoxView_BoxView4, NameScope.GetNameScope(this));
+			(NameScope.GetNameScope(__BoxView_BoxView4)).RegisterName("_rightBorderViewBox", __BoxView_BoxView4);
+			if (__BoxView_BoxView4.StyleId is null)
+				__BoxView_BoxView4.StyleId = "_rightBorderViewBox";
+			_rightBorderViewBox = __BoxView_BoxView4;
+			__Image_Image1.SetValue(Microsoft.Maui.Controls.AbsoluteLayout.LayoutFlagsProperty, Microsoft.Maui.Layouts.AbsoluteLayoutFlags.None);
+			__BoxView_BoxView1.SetValue(Microsoft.Maui.Controls.AbsoluteLayout.LayoutBoundsProperty, new Microsoft.Maui.Graphics.Rect(0, 0, 1, 3));
+			__BoxView_BoxView1.SetValue(Microsoft.Maui.Controls.AbsoluteLayout.LayoutFlagsProperty, Microsoft.Maui.Layouts.AbsoluteLayoutFlags.WidthProportional);
+			__BoxView_BoxView1.SetValue(Microsoft.Maui.Controls.VisualElement.BackgroundColorProperty, Microsoft.Maui.Graphics.Colors.Black);
+			__BoxView_BoxView1.SetValue(Microsoft.Maui.Controls.VisualElement.OpacityProperty, 0D);
+			__BoxView_BoxView2.SetValue(Microsoft.Maui.Controls.AbsoluteLayout.LayoutBoundsProperty, new Microsoft.Maui.Graphics.Rect(0, 0, 3, 1));
+			__BoxView_BoxView2.SetValue(Microsoft.Maui.Controls.AbsoluteLayout.LayoutFlagsProperty, Microsoft.Maui.Layouts.AbsoluteLayoutFlags.HeightProportional);
+			__BoxView_BoxView2.SetValue(Microsoft.Maui.Controls.VisualElement.BackgroundColorProperty, Microsoft.Maui.Graphics.Colors.Black);
+			__BoxView_BoxView2.SetValue(Microsoft.Maui.Controls.VisualElement.OpacityProperty, 0D);
+			__BoxView_BoxView3.SetValue(Microsoft.Maui.Controls.AbsoluteLayout.LayoutBoundsProperty, new Microsoft.Maui.Graphics.Rect(0, 1, 1, 3));
+			__BoxView_BoxView3.SetValue(Microsoft.Maui.Controls.AbsoluteLayout.LayoutFlagsProperty, Microsoft.Maui.Layouts.AbsoluteLayoutFlags.YProportional | Microsoft.Maui.Layouts.AbsoluteLayoutFlags.WidthProportional);
+			__BoxView_BoxView3.SetValue(Microsoft.Maui.Controls.VisualElement.BackgroundColorProperty, Microsoft.Maui.Graphics.Colors.Black);
+			__BoxView_BoxView3.SetValue(Microsoft.Maui.Controls.VisualElement.OpacityProperty, 0D);
+			__BoxView_BoxView4.SetValue(Microsoft.Maui.Controls.AbsoluteLayout.LayoutBoundsProperty, new Microsoft.Maui.Graphics.Rect(1, 0, 3, 1));
+			__BoxView_BoxView4.SetValue(Microsoft.Maui.Controls.AbsoluteLayout.LayoutFlagsProperty, Microsoft.Maui.Layouts.AbsoluteLayoutFlags.XProportional | Microsoft.Maui.Layouts.AbsoluteLayoutFlags.HeightProportional);
+			__BoxView_BoxView4.SetValue(Microsoft.Maui.Controls.VisualElement.BackgroundColorProperty, Microsoft.Maui.Graphics.Colors.Black);
+			__BoxView_BoxView4.SetValue(Microsoft.Maui.Controls.VisualElement.OpacityProperty, 0D);
+			__AbsoluteLayout_AbsoluteLayout1.Children.Add(__BoxView_BoxView1);
+			__AbsoluteLayout_AbsoluteLayout1.Children.Add(__BoxView_BoxView2);
+			__AbsoluteLayout_AbsoluteLayout1.Children.Add(__BoxView_BoxView3);
+			__AbsoluteLayout_AbsoluteLayout1.Children.Add(__BoxView_BoxView4);
+			__Grid_Grid1.Children.Add(__Image_Image1);
+			__Grid_Grid1.Children.Add(__AbsoluteLayout_AbsoluteLayout1);
+			this.Children.Add(__Grid_Grid1);
+			#pragma warning restore CA1416
+		}
+	}
+}

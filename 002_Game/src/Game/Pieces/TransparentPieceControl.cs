@@ -1,0 +1,5 @@
+namespace TouchGame.Game.Pieces;
+
+public sealed class TransparentPieceControl : PieceControl
+{
+}

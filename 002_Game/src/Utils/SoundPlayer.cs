@@ -1,0 +1,118 @@
+using System;
+using Plugin.Maui.Audio;
+
+namespace TouchGame.Utils
+{
+    public static class SoundPlayer
+    {
+        private const string SoundsResourcePrefix = "TouchGame.Assets.Sounds.";
+
+        private static IAudioPlayer _snapPlayer;
+        private static IAudioPlayer _snapSuccessPlayer;
+        private static IAudioPlayer _snapErrorPlayer;
+        private static IAudioPlayer _applausePlayer;
+        private static IAudioPlayer _star1Player;
+        private static IAudioPlayer _star2Player;
+        private static IAudioPlayer _star3Player;
+        private static IAudioPlayer _star4Player;
+        private static IAudioPlayer _star5Player;
+
+        private static bool _preloaded;
+
+        public static void Preload()
+        {
+            if (_preloaded)
+                return;
+            _preloaded = true;
+
+            _snapPlayer = CreatePlayer(SoundsResourcePrefix + "snap.wav");
+            _snapSuccessPlayer = CreatePlayer(SoundsResourcePrefix + "snap-success.wav");
+            _snapErrorPlayer = CreatePlayer(SoundsResourcePrefix + "snap-error.wav");
+            _applausePlayer = CreatePlayer(SoundsResourcePrefix + "applause.wav");
+            _star1Player = CreatePlayer(SoundsResourcePrefix + "star1.wav");
+            _star2Player = CreatePlayer(SoundsResourcePrefix + "star2.wav");
+            _star3Player = CreatePlayer(SoundsResourcePrefix + "star3.wav");
+            _star4Player = CreatePlayer(SoundsResourcePrefix + "star4.wav");
+            _star5Player = CreatePlayer(SoundsResourcePrefix + "star5.wav");
+        }
+
+        public static void PlaySnap()
+        {
+            Preload();
+            _snapPlayer?.Play();
+        }
+
+        public static void PlaySnapSuccess()
+        {
+            Preload();
+            _snapSuccessPlayer?.Play();
+        }
+
+        public static void PlaySnapError()
+        {
+            Preload();
+            _snapErrorPlayer?.Play();
+        }
+
+        public static void PlayApplause()
+        {
+            Preload();
+            _applausePlayer?.Play();
+        }
+
+        public static void PlayStar1()
+        {
+            Preload();
+            _star1Player?.Play();
+        }
+
+        public static void PlayStar2()
+        {
+            Preload();
+            _star2Player?.Play();
+        }
+
+        public static void PlayStar3()
+        {
+            Preload();
+            _star3Player?.Play();
+        }
+
+        public static void PlayStar4()
+        {
+            Preload();
+            _star4Player?.Play();
+        }
+
+        public static void PlayStar5()
+        {
+            Preload();
+            _star5Player?.Play();
+        }
+
+        public static void PlaySoundPieceSound(string source, Action callback)
+        {
+            var player = string.IsNullOrWhiteSpace(source) ? null : CreatePlayer(source);
+            if (player == null)
+            {
+                Application.Current?.Dispatcher.Dispatch(() => callback?.Invoke());
+                return;
+            }
+
+            player.PlaybackEnded += delegate
+            {
+                player.Dispose();
+                callback?.Invoke();
+            };
+            player.Play();
+        }
+
+        private static IAudioPlayer CreatePlayer(string resourceName)
+        {
+            var stream = typeof(SoundPlayer).Assembly.GetManifestResourceStream(resourceName);
+            if (stream == null)
+                return null;
+            return AudioManager.Current.CreatePlayer(stream);
+        }
+    }
+}
