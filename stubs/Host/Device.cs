@@ -49,6 +49,8 @@ public class Device
 			text.Append (" \"").Append (label.Text).Append ('"');
 		if (element is Image { Source: not null } image)
 			text.Append (" image=").Append (image.Source);
+		if (element.Opacity < 1)
+			text.Append (" opacity=").Append (element.Opacity.ToString ("0.##"));
 		var color = element.BackgroundColor ?? (element.Background as SolidColorBrush)?.Color;
 		if (color != null)
 			text.Append (" color=").Append (color.ToArgbHex (true));

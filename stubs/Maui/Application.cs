@@ -53,18 +53,12 @@ namespace Microsoft.Maui.Controls
 
 	public class ContentPage : Page
 	{
-		public static readonly BindableProperty ContentProperty = BindableProperty.Create (nameof (Content));
+		public static readonly BindableProperty ContentProperty = BindableProperty.Create (nameof (Content), null,
+			bindable => ((ContentPage)bindable).ReplaceChild (ref ((ContentPage)bindable)._content, ((ContentPage)bindable).Content));
 
-		public View Content
-		{
-			get => Get<View> (ContentProperty);
-			set {
-				Release (Content);
-				SetValue (ContentProperty, value);
-				if (value != null)
-					Adopt (value);
-			}
-		}
+		View _content;
+
+		public View Content { get => Get<View> (ContentProperty); set => SetValue (ContentProperty, value); }
 
 		internal override IEnumerable<Element> ChildElements => Content == null ? Array.Empty<Element> () : new Element[] { Content };
 	}

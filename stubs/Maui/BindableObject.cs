@@ -66,6 +66,14 @@ namespace Microsoft.Maui.Controls
 			(this as VisualElement)?.OnChildInvalidated (child as VisualElement);
 		}
 
+		internal void ReplaceChild (ref View current, View next)
+		{
+			Release (current);
+			current = next;
+			if (next != null)
+				Adopt (next);
+		}
+
 		internal void Release (Element child)
 		{
 			if (child == null)

@@ -17,14 +17,8 @@ namespace TouchGame.Utils
         private static IAudioPlayer _star4Player;
         private static IAudioPlayer _star5Player;
 
-        private static bool _preloaded;
-
         public static void Preload()
         {
-            if (_preloaded)
-                return;
-            _preloaded = true;
-
             _snapPlayer = CreatePlayer(SoundsResourcePrefix + "snap.wav");
             _snapSuccessPlayer = CreatePlayer(SoundsResourcePrefix + "snap-success.wav");
             _snapErrorPlayer = CreatePlayer(SoundsResourcePrefix + "snap-error.wav");
@@ -38,81 +32,63 @@ namespace TouchGame.Utils
 
         public static void PlaySnap()
         {
-            Preload();
-            _snapPlayer?.Play();
+            _snapPlayer.Play();
         }
 
         public static void PlaySnapSuccess()
         {
-            Preload();
-            _snapSuccessPlayer?.Play();
+            _snapSuccessPlayer.Play();
         }
 
         public static void PlaySnapError()
         {
-            Preload();
-            _snapErrorPlayer?.Play();
+            _snapErrorPlayer.Play();
         }
 
         public static void PlayApplause()
         {
-            Preload();
-            _applausePlayer?.Play();
+            _applausePlayer.Play();
         }
 
         public static void PlayStar1()
         {
-            Preload();
-            _star1Player?.Play();
+            _star1Player.Play();
         }
 
         public static void PlayStar2()
         {
-            Preload();
-            _star2Player?.Play();
+            _star2Player.Play();
         }
 
         public static void PlayStar3()
         {
-            Preload();
-            _star3Player?.Play();
+            _star3Player.Play();
         }
 
         public static void PlayStar4()
         {
-            Preload();
-            _star4Player?.Play();
+            _star4Player.Play();
         }
 
         public static void PlayStar5()
         {
-            Preload();
-            _star5Player?.Play();
+            _star5Player.Play();
         }
 
         public static void PlaySoundPieceSound(string source, Action callback)
         {
-            var player = string.IsNullOrWhiteSpace(source) ? null : CreatePlayer(source);
-            if (player == null)
-            {
-                Application.Current?.Dispatcher.Dispatch(() => callback?.Invoke());
-                return;
-            }
-
+            var player = CreatePlayer(source);
             player.PlaybackEnded += delegate
             {
                 player.Dispose();
-                callback?.Invoke();
+                callback();
             };
             player.Play();
         }
 
         private static IAudioPlayer CreatePlayer(string resourceName)
         {
-            var stream = typeof(SoundPlayer).Assembly.GetManifestResourceStream(resourceName);
-            if (stream == null)
-                return null;
-            return AudioManager.Current.CreatePlayer(stream);
+            return AudioManager.Current.CreatePlayer(typeof(SoundPlayer).Assembly.GetManifestResourceStream(resourceName));
         }
     }
 }

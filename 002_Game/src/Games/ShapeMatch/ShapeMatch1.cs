@@ -26,11 +26,13 @@ class ShapeMatch1Game : Game
 
     public override string? GetLevelImageSource(Guid levelId) => null;
 
-    public override Level? GetLevel(Guid levelId)
-    {
-        if (!LevelIds.Contains(levelId)) return null;
+    public override Level? GetLevel(Guid levelId) => BuildLevel(levelId, LevelIds, false, false);
 
-        var index = LevelIds.IndexOf(levelId);
+    public static Level BuildLevel(Guid levelId, List<Guid> levelIds, bool randomShapeColor, bool randomBackgroundColor)
+    {
+        if (!levelIds.Contains(levelId)) return null;
+
+        var index = levelIds.IndexOf(levelId);
         var createdLevel = new Level(levelId, index);
 
         int pieceCount;
@@ -47,7 +49,7 @@ class ShapeMatch1Game : Game
         }
 
         createdLevel.Pieces.AddRange(
-            BuildLevelPieces(pieceCount, dragPieceCount, false, false)
+            BuildLevelPieces(pieceCount, dragPieceCount, randomShapeColor, randomBackgroundColor)
             );
 
         return createdLevel;

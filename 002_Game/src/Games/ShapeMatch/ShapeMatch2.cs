@@ -17,30 +17,5 @@ internal class ShapeMatch2Game : Game
 
     public override string GetLevelImageSource(Guid levelId) => null;
 
-    public override Level GetLevel(Guid levelId)
-    {
-        if (!LevelIds.Contains(levelId)) return null;
-
-        var index = LevelIds.IndexOf(levelId);
-        var createdLevel = new Level(levelId, index);
-
-        int pieceCount;
-        int dragPieceCount;
-        if (index < 6)
-        {
-            pieceCount = index + 3;
-            dragPieceCount = index + 3;
-        }
-        else
-        {
-            pieceCount = -(index - 5) + 8;
-            dragPieceCount = 8;
-        }
-
-        createdLevel.Pieces.AddRange(
-            ShapeMatch1Game.BuildLevelPieces(pieceCount, dragPieceCount, true, false)
-            );
-
-        return createdLevel;
-    }
+    public override Level GetLevel(Guid levelId) => ShapeMatch1Game.BuildLevel(levelId, LevelIds, true, false);
 }
