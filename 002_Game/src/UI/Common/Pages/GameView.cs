@@ -12,11 +12,14 @@ public class GameView : ViewBase
     public GameView(Game.Game game, Guid levelId)
     {
         var header = MenuView.CreateHeader(this, null, true);
+        header.HeightRequest = MenuView.HeaderHeight;
+        header.VerticalOptions = LayoutOptions.Start;
         Grid.SetColumn(_progressControl, 1);
         header.Children.Add(_progressControl);
 
-        var screen = new Grid();
-        screen.Children.Add(MenuView.CreateScreen(header, _board));
+        var screen = new Grid { BackgroundColor = Colors.Black };
+        screen.Children.Add(_board);
+        screen.Children.Add(header);
         screen.Children.Add(_levelCompleteControl);
         Content = screen;
 
