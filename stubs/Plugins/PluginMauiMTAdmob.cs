@@ -48,7 +48,6 @@ namespace Plugin.MauiMTAdmob.Extra
 
 	public class MTEventArgs : EventArgs
 	{
-		public string ErrorMessage { get; init; }
 	}
 }
 
