@@ -37,8 +37,6 @@ namespace Microsoft.Maui.Controls
 
 	public class Grid : Layout
 	{
-		static void Relayout (BindableObject bindable) => ((VisualElement)bindable).InvalidateInParent ();
-
 		public static readonly BindableProperty RowProperty = BindableProperty.Create ("Row", 0, Relayout);
 		public static readonly BindableProperty ColumnProperty = BindableProperty.Create ("Column", 0, Relayout);
 		public static readonly BindableProperty RowSpacingProperty = BindableProperty.Create (nameof (RowSpacing), 0.0, bindable => ((Grid)bindable).OnChildInvalidated (null));
@@ -110,8 +108,6 @@ namespace Microsoft.Maui.Controls
 
 	public class AbsoluteLayout : Layout
 	{
-		static void Relayout (BindableObject bindable) => ((VisualElement)bindable).InvalidateInParent ();
-
 		public static readonly BindableProperty LayoutBoundsProperty = BindableProperty.Create ("LayoutBounds", new Rect (0, 0, -1, -1), Relayout);
 		public static readonly BindableProperty LayoutFlagsProperty = BindableProperty.Create ("LayoutFlags", AbsoluteLayoutFlags.None, Relayout);
 

@@ -11,7 +11,7 @@ namespace Microsoft.Maui.Controls
 
 	public class VisualElement : Element, IAnimatable
 	{
-		static void Relayout (BindableObject bindable) => ((VisualElement)bindable).InvalidateInParent ();
+		internal static void Relayout (BindableObject bindable) => ((VisualElement)bindable).InvalidateInParent ();
 
 		public static readonly BindableProperty BackgroundColorProperty = BindableProperty.Create (nameof (BackgroundColor));
 		public static readonly BindableProperty BackgroundProperty = BindableProperty.Create (nameof (Background));
@@ -127,8 +127,6 @@ namespace Microsoft.Maui.Controls
 
 	public class View : VisualElement, IView
 	{
-		static void Relayout (BindableObject bindable) => ((VisualElement)bindable).InvalidateInParent ();
-
 		public static readonly BindableProperty HorizontalOptionsProperty = BindableProperty.Create (nameof (HorizontalOptions), LayoutOptions.Fill, Relayout);
 		public static readonly BindableProperty VerticalOptionsProperty = BindableProperty.Create (nameof (VerticalOptions), LayoutOptions.Fill, Relayout);
 
@@ -154,13 +152,11 @@ namespace Microsoft.Maui.Controls
 
 	public class Label : View
 	{
-		public static readonly BindableProperty TextProperty = BindableProperty.Create (nameof (Text), null, InvalidateSize);
+		public static readonly BindableProperty TextProperty = BindableProperty.Create (nameof (Text), null, Relayout);
 		public static readonly BindableProperty TextColorProperty = BindableProperty.Create (nameof (TextColor));
-		public static readonly BindableProperty FontSizeProperty = BindableProperty.Create (nameof (FontSize), 14.0, InvalidateSize);
+		public static readonly BindableProperty FontSizeProperty = BindableProperty.Create (nameof (FontSize), 14.0, Relayout);
 		public static readonly BindableProperty FontAttributesProperty = BindableProperty.Create (nameof (FontAttributes), FontAttributes.None);
 		public static readonly BindableProperty LineBreakModeProperty = BindableProperty.Create (nameof (LineBreakMode), LineBreakMode.WordWrap);
-
-		static void InvalidateSize (BindableObject bindable) => ((VisualElement)bindable).InvalidateInParent ();
 
 		public string Text { get => Get<string> (TextProperty); set => SetValue (TextProperty, value); }
 		public Color TextColor { get => Get<Color> (TextColorProperty); set => SetValue (TextColorProperty, value); }
