@@ -8,7 +8,7 @@ namespace Microsoft.Maui.Storage
 	public static class Preferences
 	{
 		static Dictionary<string, string> _values;
-		static string _filePath = Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.LocalApplicationData), AppDomain.CurrentDomain.FriendlyName, "preferences.json");
+		static string _filePath = Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), AppDomain.CurrentDomain.FriendlyName, "preferences.json");
 
 		public static string FilePath
 		{

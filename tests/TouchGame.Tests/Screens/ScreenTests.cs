@@ -68,11 +68,12 @@ public class ScreenTests : IDisposable
 	}
 
 	[Fact]
-	public void TheFirstLevel_StartsABoardWithItsPieces ()
+	public void TheFirstLevel_StartsABoardWithItsPieces_OnAWhiteScreen ()
 	{
 		OpenFirstLevel ();
 
 		var (board, bounds) = Board ();
+		Assert.Equal (Microsoft.Maui.Graphics.Colors.White, Screen ().Single (item => item.Element == board).Path.Last ().BackgroundColor);
 		var pieces = Within (board).OfType<PieceWrapperControl> ().ToList ();
 		Assert.NotEmpty (pieces);
 		Assert.Contains (Within (board).OfType<Label> (), label => label.Text == "?");

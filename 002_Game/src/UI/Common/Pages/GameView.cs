@@ -17,7 +17,7 @@ public class GameView : ViewBase
         Grid.SetColumn(_progressControl, 1);
         header.Children.Add(_progressControl);
 
-        var screen = new Grid { BackgroundColor = Colors.Black };
+        var screen = new Grid { BackgroundColor = Colors.White };
         screen.Children.Add(_board);
         screen.Children.Add(header);
         screen.Children.Add(_levelCompleteControl);
