@@ -57,21 +57,17 @@ class ShapeMatch1Game : Game
 
     public static IEnumerable<Piece> BuildLevelPieces(int targetPieceCount, int dragPieceCount, bool randomShapeColor, bool randomBackgroundColor)
     {
-        List<List<object>> typeValuesList;
-        do
-        {
-            typeValuesList = GetRandomValuesLists(
-                new()
-                {
-                    TheShapeTypes.Cast<object>().ToList(),
-                    TheShapeColors.Cast<object>().ToList(),
-                    TheShapeBackgroundColors.Cast<object>().ToList()
-                },
-                dragPieceCount,
-                true,
-                100
-                ); // 0 indicates shape type, 1 shape color, 2 background color
-        } while (typeValuesList == null);
+        var typeValuesList = GetRandomValuesLists(
+            new()
+            {
+                TheShapeTypes.Cast<object>().ToList(),
+                TheShapeColors.Cast<object>().ToList(),
+                TheShapeBackgroundColors.Cast<object>().ToList()
+            },
+            dragPieceCount,
+            true,
+            int.MaxValue
+            ); // 0 indicates shape type, 1 shape color, 2 background color
 
         var newPieces = new List<Piece>();
 

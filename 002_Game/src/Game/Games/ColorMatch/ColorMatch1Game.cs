@@ -60,11 +60,7 @@ namespace TouchGame.Game.Games
             for (var colorIndex = 0; colorIndex < colorCount; colorIndex++)
                 allColors.Add(TheColors.Cast<object>().ToList());
 
-            List<List<object>> chosenColors;
-            do
-            {
-                chosenColors = Game.GetRandomValuesLists(allColors, dragPieceCount, true, 100);
-            } while (chosenColors == null);
+            var chosenColors = Game.GetRandomValuesLists(allColors, dragPieceCount, true, int.MaxValue);
 
             var result = new List<Piece>();
 
