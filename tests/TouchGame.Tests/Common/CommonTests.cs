@@ -95,11 +95,13 @@ public class CommonTests
 		Assert.Equal (3, tags.Count);
 	}
 
-	// Runs `action` with Preferences kept in a fresh temporary file and the console captured into its argument.
-	static string WithFreshPreferences (Action<StringWriter> action)
+	// Runs `action` with Preferences kept in a fresh temporary file that does not exist yet, and the console captured
+	// into its argument.
+	internal static string WithFreshPreferences (Action<StringWriter> action)
 	{
-		var directory = Path.Combine (Path.GetTempPath (), "CommonTests-" + Guid.NewGuid ().ToString ("N"));
+		var directory = Path.Combine (Path.GetTempPath (), "TouchGameTests-" + Guid.NewGuid ().ToString ("N"));
 		var oldOut = Console.Out;
+		var oldPath = Preferences.FilePath;
 		var console = new StringWriter ();
 		Preferences.FilePath = Path.Combine (directory, "preferences.json");
 		Console.SetOut (console);
@@ -108,6 +110,7 @@ public class CommonTests
 		}
 		finally {
 			Console.SetOut (oldOut);
+			Preferences.FilePath = oldPath;
 			if (Directory.Exists (directory))
 				Directory.Delete (directory, true);
 		}

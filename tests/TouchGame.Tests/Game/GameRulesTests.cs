@@ -1,4 +1,5 @@
 using TouchGame.Game;
+using TouchGame.Tests.CommonLibrary;
 using TouchGame.Game.Games;
 using TouchGame.Utils;
 using GameBase = TouchGame.Game.Game;
@@ -42,22 +43,6 @@ public class GameRulesTests
 		Assert.All (GameBase.Categories.SelectMany (category => category.Games), game => Assert.Distinct (game.LevelIds));
 	}
 
-	// Runs `action` with Preferences kept in a fresh temporary file that does not exist yet.
-	static void WithFreshPreferences (Action action)
-	{
-		var oldPath = Preferences.FilePath;
-		var directory = Path.Combine (Path.GetTempPath (), "GameRulesTests-" + Guid.NewGuid ().ToString ("N"));
-		Preferences.FilePath = Path.Combine (directory, "preferences.json");
-		try {
-			action ();
-		}
-		finally {
-			Preferences.FilePath = oldPath;
-			if (Directory.Exists (directory))
-				Directory.Delete (directory, true);
-		}
-	}
-
 	// A LevelInfoManager as the app makes one at its start: it reads Preferences once.
 	static LevelInfoManager Start () => (LevelInfoManager)Activator.CreateInstance (typeof (LevelInfoManager), nonPublic: true);
 
@@ -70,7 +55,7 @@ public class GameRulesTests
 	[Fact]
 	public void LevelInfoManager_KeepsTheBestStarsAndCountsCompletions_AndTheNextStartReadsThemBack ()
 	{
-		WithFreshPreferences (() => {
+		CommonTests.WithFreshPreferences (_ => {
 			var first = Start ();
 			var level = Guid.NewGuid ();
 			var other = Guid.NewGuid ();
@@ -90,7 +75,7 @@ public class GameRulesTests
 	[Fact]
 	public void LevelInfoManager_ClearProgress_EmptiesItNowAndAfterARestart ()
 	{
-		WithFreshPreferences (() => {
+		CommonTests.WithFreshPreferences (_ => {
 			var level = Guid.NewGuid ();
 			Start ().LevelCompleted (level, 4);
 			var manager = Start ();
