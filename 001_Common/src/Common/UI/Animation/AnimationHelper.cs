@@ -32,7 +32,7 @@ namespace Common.UI.Animation
 				easing,
 				new Action<double, bool> ((double d, bool b) => {
 					if (completeCallbackDelegate != null) {
-						completeCallbackDelegate (null, tag);
+						completeCallbackDelegate (view, tag);
 					}
 				}));
 		}
@@ -50,7 +50,7 @@ namespace Common.UI.Animation
 				easing,
 				new Action<double, bool> ((double d, bool b) => {
 					if (completeCallbackDelegate != null) {
-						completeCallbackDelegate (null, tag);
+						completeCallbackDelegate (view, tag);
 					}
 				}));
 		}
@@ -73,7 +73,7 @@ namespace Common.UI.Animation
 				easing,
 				new Action<double, bool> ((double d, bool b) => {
 					if (completeCallbackDelegate != null) {
-						completeCallbackDelegate (null, tag);
+						completeCallbackDelegate (view, tag);
 					}
 				}));
 		}
