@@ -75,9 +75,10 @@ namespace TouchGame.Utils
             _star5Player.Play();
         }
 
-        public static void PlaySoundPieceSound(string source, Action callback)
+        public static void PlaySoundPieceSound(string source, double volume, Action callback)
         {
             var player = CreatePlayer(source);
+            player.Volume = volume;
             player.PlaybackEnded += delegate
             {
                 player.Dispose();

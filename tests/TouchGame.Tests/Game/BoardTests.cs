@@ -141,6 +141,14 @@ public class BoardTests
 		Assert.Equal (1, board.Mistakes);
 		Assert.Empty (progress);
 
+		// On its way back a piece can't be taken: the touch moves nothing, and it ends where it belongs.
+		var rightHome = Shown (right);
+		Drag (board, Centre (right), new Point (board.Width / 2, 1));
+		Clock.Advance (TimeSpan.FromMilliseconds (250));
+		Drag (board, Centre (right), Centre (target));
+		Clock.Advance (TimeSpan.FromMilliseconds (300));
+		Assert.Equal ((rightHome, 0.0), (Shown (right), board.Progress));
+
 		Drag (board, Centre (right), Centre (target));
 		Clock.Advance (TimeSpan.FromSeconds (1));
 		Assert.Equal (Wrapper (target).PixelBounds.Location, Shown (right));
@@ -228,7 +236,7 @@ public class BoardTests
 			Console.SetOut (oldOut);
 		}
 
-		var played = System.Text.RegularExpressions.Regex.Match (console.ToString (), @"^\[audio\] play (\d+) ms");
+		var played = System.Text.RegularExpressions.Regex.Match (console.ToString (), @"^\[audio\] play (\d+) ms at volume 0.5\b");
 		Assert.True (played.Success, $"no sound played: '{console}'");
 		Clock.Advance (TimeSpan.FromMilliseconds (150));
 		Assert.True (speaker.Scale > 1.1, $"scale {speaker.Scale}");

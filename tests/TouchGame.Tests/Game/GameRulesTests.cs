@@ -1,12 +1,13 @@
 using TouchGame.Game;
 using TouchGame.Tests.CommonLibrary;
 using TouchGame.Game.Games;
+using TouchGame.Game.Pieces;
 using TouchGame.Utils;
 using GameBase = TouchGame.Game.Game;
 
 namespace TouchGame.Tests.GameTests;
 
-// The rules the games and the menus rest on: Roman numerals, level ids, and the stars and completions kept.
+// The rules the games and the menus rest on: Roman numerals, level ids, pieces, and the stars and completions kept.
 public class GameRulesTests
 {
 	[Fact]
@@ -41,6 +42,26 @@ public class GameRulesTests
 			.Select (group => $"{group.Key}: {string.Join (" & ", group.Select (level => level.Name))}");
 		Assert.Empty (shared);
 		Assert.All (GameBase.Categories.SelectMany (category => category.Games), game => Assert.Distinct (game.LevelIds));
+	}
+
+	[Fact]
+	public void TheTimeGames_RandomLevels_OfferSixClocksToDrag_AmongThemEachTargetsTime ()
+	{
+		var game = new TimeMatch1Game ();
+		var level = game.GetLevel (game.LevelIds[8]);
+		var targets = level.Pieces.Where (piece => piece.Behaviour == Behaviour.SnapTarget).ToList ();
+		var clocks = level.Pieces.Where (piece => piece.Behaviour == Behaviour.Draggable).Select (piece => piece.Id).ToList ();
+		Assert.Equal ((3, 6), (targets.Count, clocks.Distinct ().Count ()));
+		Assert.All (targets, target => Assert.Contains (target.ValidSnapPieces.Single (), clocks));
+	}
+
+	[Fact]
+	public void AClonedPiece_IsOfItsKind_AndKeepsItsBorder ()
+	{
+		var image = new ImagePiece { ShowBorder = false };
+		Assert.False (((ImagePiece)image.Clone ()).ShowBorder);
+		var jigsawTarget = new JigsawPuzzleTargetPiece ().Clone ();
+		Assert.Equal ((typeof (JigsawPuzzleTargetPiece), BorderStyle.Hidden), (jigsawTarget.GetType (), jigsawTarget.BorderStyle));
 	}
 
 	// A LevelInfoManager as the app makes one at its start: it reads Preferences once.

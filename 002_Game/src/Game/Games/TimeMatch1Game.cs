@@ -165,7 +165,7 @@ internal class TimeMatch1Game : Game
 
         var dragPieces = new List<Piece>();
 
-        foreach (var time in times)
+        foreach (var time in firstSix)
         {
             Piece piece;
             if (dragPieceDigital)

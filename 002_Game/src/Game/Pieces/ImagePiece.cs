@@ -41,6 +41,7 @@ public class ImagePiece : Piece
         clone.ImageSource = ImageSource;
         clone.Stretch = Stretch;
         clone.BackgroundColor = BackgroundColor;
+        clone.ShowBorder = ShowBorder;
         return clone;
     }
 }

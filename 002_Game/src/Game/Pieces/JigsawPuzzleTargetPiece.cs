@@ -10,7 +10,7 @@ namespace TouchGame.Game.Pieces
 
         public override Piece Clone()
         {
-            var clone = new TransparentPiece();
+            var clone = new JigsawPuzzleTargetPiece();
             CloneToPiece(clone);
             return clone;
         }

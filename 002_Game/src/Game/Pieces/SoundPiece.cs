@@ -33,6 +33,7 @@ namespace TouchGame.Game.Pieces
             CloneToPiece(clone);
             clone.SoundSource = SoundSource;
             clone.BackgroundColor = BackgroundColor;
+            clone.Volume = Volume;
             return clone;
         }
     }

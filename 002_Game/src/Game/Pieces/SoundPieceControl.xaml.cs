@@ -30,7 +30,7 @@ namespace TouchGame.Game.Pieces
 
         public override void Activated()
         {
-            SoundPlayer.PlaySoundPieceSound(SoundSource, delegate
+            SoundPlayer.PlaySoundPieceSound(SoundSource, Volume, delegate
             {
                 _soundPlaying = false;
             });

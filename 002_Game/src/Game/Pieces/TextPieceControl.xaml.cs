@@ -59,6 +59,8 @@ namespace TouchGame.Game.Pieces
 
         private void UpdateTextScale()
         {
+            if (this._textGrid.Width <= 0 || this._textGrid.Height <= 0)
+                return;
             var widthRatio = this._grid.Width / this._textGrid.Width;
             var heightRatio = this._grid.Height / this._textGrid.Height;
             this._textGrid.Scale = Math.Min(widthRatio, heightRatio);

@@ -291,13 +291,14 @@ namespace TouchGame.Game
                     if (_moveInfo.SnapTargetPiece.ValidSnapPieces.Contains(_pieceWrapperControlToPieceDictionary[_moveInfo.PieceWrapperControl].Id))
                     {
                         _snapTargetSnappedPieceDictionary[_moveInfo.SnapTargetPiece] = _pieceWrapperControlToPieceDictionary[_moveInfo.PieceWrapperControl];
+                        _moveInfo.PieceWrapperControl.ZIndex = 0;
                         foreach (PieceWrapperControl boardChild in _pieceWrapperControlToPieceDictionary.Keys)
                         {
                             Piece piece = _pieceWrapperControlToPieceDictionary[boardChild];
                             if (piece.Behaviour == Behaviour.Draggable && 
                                 !_snapTargetSnappedPieceDictionary.Values.Contains(piece) && 
                                 !_controlAnimatingPositionList.Contains((PieceWrapperControl)piece.PieceControl.Tag))
-                                MoveToTopZOrder(boardChild);
+                                boardChild.ZIndex = 1;
                         }
                         int completedSnapTargetsCount = 0;
                         foreach (Piece snapTargetPiece in _snapTargetSnappedPieceDictionary.Keys)
@@ -336,9 +337,11 @@ namespace TouchGame.Game
 
             if (animate)
             {
+                _controlAnimatingPositionList.Add(pieceWrapperControl);
                 AnimationHelper.AbsolutePosition(pieceWrapperControl, TimeSpan.FromMilliseconds(500), Easing.CubicInOut, new Point(pieceControlLeft, pieceControlTop),
                                                  delegate (View view, object tag)
                                                  {
+                                                     _controlAnimatingPositionList.Remove(pieceWrapperControl);
                                                      Microsoft.Maui.Controls.AbsoluteLayout.SetLayoutBounds(pieceWrapperControl, new Rect(pieceControlLeft, pieceControlTop, pieceWrapperControl.SizeRequest.Width, pieceWrapperControl.SizeRequest.Height));
                                                  }, null);
             }
