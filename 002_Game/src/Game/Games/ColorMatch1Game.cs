@@ -251,16 +251,16 @@ namespace TouchGame.Game.Games
 
         public static Color[] TheColors = new Color[]
         {
-            Color.FromRgb(0, 0, 139),
-            Color.FromRgb(255, 165, 0),
-            Color.FromRgb(128, 0, 128),
-            Color.FromRgb(255, 192, 203),
-            Color.FromRgb(144, 238, 144),
-            Color.FromRgb(0, 100, 0),
-            Color.FromRgb(255, 255, 0),
-            Color.FromRgb(255, 0, 0),
-            Color.FromRgb(165, 42, 42),
-            Color.FromRgb(173, 216, 230),
+            Colors.DarkBlue,
+            Colors.Orange,
+            Colors.Purple,
+            Colors.Pink,
+            Colors.LightGreen,
+            Colors.DarkGreen,
+            Colors.Yellow,
+            Colors.Red,
+            Colors.Brown,
+            Colors.LightBlue,
         };
     }
 }

@@ -104,7 +104,7 @@ namespace TouchGame.Game.Games
                     {
                         Behaviour = Behaviour.SnapTarget,
                         Text = "?",
-                        ValidSnapPieces = new List<string> { imageGroup[(int)(c - 'a')] },
+                        ValidSnapPieces = new List<string> { imageGroup[c - 'a'] },
                     });
                 }
                 else
@@ -112,7 +112,7 @@ namespace TouchGame.Game.Games
                     result.Add(new ImagePiece
                     {
                         Behaviour = Behaviour.Fixed,
-                        ImageSource = imageGroup[(int)(c - 'A')],
+                        ImageSource = imageGroup[c - 'A'],
                     });
                 }
             }

@@ -90,38 +90,38 @@ class CountMatch1Game : Game
     {
         var resultPieces = new List<Piece>();
 
-        var snapPieces = new List<Piece>();
+        var targetPieces = new List<Piece>();
         for (var i = 0; i < targetPieceCount; i++)
         {
-			var mappedIndex = reverse ? 9 - i : i;
-			var snapPiece = new TouchGame.Game.Pieces.ImagePiece();
-            snapPiece.ImageSource = ResolveDiceImageSource(mappedIndex);
-            snapPiece.BackgroundColor = Microsoft.Maui.Graphics.Color.FromRgb(211, 211, 211);
-            snapPiece.ShowBorder = false;
-            snapPiece.Behaviour = Behaviour.Fixed;
-            snapPiece.Id = $"{mappedIndex}";
-            snapPieces.Add(snapPiece);
+			var diceCount = reverse ? 9 - i : i;
+			var targetPiece = new ImagePiece();
+            targetPiece.ImageSource = ResolveDiceImageSource(diceCount);
+            targetPiece.BackgroundColor = Colors.LightGray;
+            targetPiece.ShowBorder = false;
+            targetPiece.Behaviour = Behaviour.Fixed;
+            targetPiece.Id = $"{diceCount}";
+            targetPieces.Add(targetPiece);
         }
-        var snapPiecesToAdd = new List<Piece>();
-        foreach (var snapPiece in snapPieces)
+        var questionPieces = new List<Piece>();
+        foreach (var targetPiece in targetPieces)
         {
-            var questionMarkPiece = new TouchGame.Game.Pieces.TextPiece
+            var questionMarkPiece = new TextPiece
             {
                 Behaviour = Behaviour.SnapTarget,
                 Text = "?",
                 ValidSnapPieces = new List<string>
                 {
-                    snapPiece.Id,
+                    targetPiece.Id,
                 },
             };
-            snapPiecesToAdd.Add(questionMarkPiece);
+            questionPieces.Add(questionMarkPiece);
         }
         var dragPieces = new List<Piece>();
 		for (var i = 0; i < 10; i++)
         {
-            var piece = new TouchGame.Game.Pieces.ImagePiece();
+            var piece = new ImagePiece();
             piece.ImageSource = ResolveDiceImageSource(i);
-            piece.BackgroundColor = Microsoft.Maui.Graphics.Colors.White;
+            piece.BackgroundColor = Colors.White;
             piece.ShowBorder = false;
             piece.Behaviour = Behaviour.Draggable;
             piece.Id = $"{i}";
@@ -129,12 +129,12 @@ class CountMatch1Game : Game
         }
         dragPieces.Shuffle();
 
-        ArrangePiecesStretch(snapPieces, 10, 0.5, true, 0.2, 0, 1);
-        ArrangePiecesStretch(snapPiecesToAdd, 10, 0.5, true, 0.2 + (snapPieces[0].Size.Height * 1.2), 0, 1);
+        ArrangePiecesStretch(targetPieces, 10, 0.5, true, 0.2, 0, 1);
+        ArrangePiecesStretch(questionPieces, 10, 0.5, true, 0.2 + (targetPieces[0].Size.Height * 1.2), 0, 1);
         ArrangePiecesStretch(dragPieces.SubList(0, Math.Min(dragPieces.Count, 10)), 10, 0.5, true, 0.8, 0, 1);
         
-        resultPieces.AddRange(snapPieces);
-        resultPieces.AddRange(snapPiecesToAdd);
+        resultPieces.AddRange(targetPieces);
+        resultPieces.AddRange(questionPieces);
         resultPieces.AddRange(dragPieces);
 		return resultPieces;
     }

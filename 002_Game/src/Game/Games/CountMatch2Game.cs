@@ -46,9 +46,9 @@ class CountMatch2Game : Game
         }
 
 		var level = new Level(levelId, levelIndex);
-		var colsAndRows = (levelIndex / 2) + 1;
+		var targetPieceCount = (levelIndex / 2) + 1;
 		var shuffleDragPieces = levelIndex % 2 == 1;
-		level.Pieces.AddRange(BuildLevelPieces(colsAndRows, shuffleDragPieces));
+		level.Pieces.AddRange(BuildLevelPieces(targetPieceCount, shuffleDragPieces));
 		return level;
 	}
 
@@ -63,7 +63,7 @@ class CountMatch2Game : Game
         {
 			if (countIndexes.Contains(i))
 			{
-				var hiddenSnapPiece = new TouchGame.Game.Pieces.TextPiece
+				var hiddenSnapPiece = new TextPiece
 				{
 					Behaviour = Behaviour.SnapTarget,
 					Text = "?",
@@ -76,22 +76,22 @@ class CountMatch2Game : Game
 			}
 			else
 			{
-				var snapPiece = new TouchGame.Game.Pieces.ImagePiece();
-				snapPiece.ImageSource = TouchGame.Game.Games.CountMatch1Game.ResolveDiceImageSource(i);
-				snapPiece.BackgroundColor = Microsoft.Maui.Graphics.Color.FromRgb(211, 211, 211);
-				snapPiece.ShowBorder = false;
-				snapPiece.Behaviour = Behaviour.Fixed;
-				snapPiece.Id = $"{i}";
-				snapPieces.Add(snapPiece);
+				var dicePiece = new ImagePiece();
+				dicePiece.ImageSource = CountMatch1Game.ResolveDiceImageSource(i);
+				dicePiece.BackgroundColor = Colors.LightGray;
+				dicePiece.ShowBorder = false;
+				dicePiece.Behaviour = Behaviour.Fixed;
+				dicePiece.Id = $"{i}";
+				snapPieces.Add(dicePiece);
 			}
         }
 
         var dragPieces = new List<Piece>();
         for (var i = 0; i < 10; i++)
         {
-            var piece = new TouchGame.Game.Pieces.ImagePiece();
-            piece.ImageSource = TouchGame.Game.Games.CountMatch1Game.ResolveDiceImageSource(i);
-            piece.BackgroundColor = Microsoft.Maui.Graphics.Colors.White;
+            var piece = new ImagePiece();
+            piece.ImageSource = CountMatch1Game.ResolveDiceImageSource(i);
+            piece.BackgroundColor = Colors.White;
             piece.ShowBorder = false;
             piece.Behaviour = Behaviour.Draggable;
             piece.Id = $"{i}";

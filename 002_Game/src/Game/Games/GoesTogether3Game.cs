@@ -52,6 +52,6 @@ class GoesTogether3Game : Game
 
 	public override Level? GetLevel(Guid levelId)
 	{
-		return TouchGame.Game.Games.Opposites1Game.BuildLevel(levelId, LevelIds, _pairInfos);
+		return Opposites1Game.BuildLevel(levelId, LevelIds, _pairInfos);
 	}
 }

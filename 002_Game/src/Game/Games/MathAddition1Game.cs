@@ -100,7 +100,7 @@ namespace TouchGame.Game.Games
                     {
                         Behaviour = Behaviour.Fixed,
                         Text = equationDatas[p][n].ToString(),
-                        BackgroundColor = Microsoft.Maui.Graphics.Color.FromRgb(211, 211, 211)
+                        BackgroundColor = Colors.LightGray
                     });
 
                     string sign = "=";
@@ -121,7 +121,7 @@ namespace TouchGame.Game.Games
                     {
                         Behaviour = Behaviour.Fixed,
                         Text = sign,
-                        BackgroundColor = Microsoft.Maui.Graphics.Color.FromRgb(211, 211, 211)
+                        BackgroundColor = Colors.LightGray
                     });
                 }
                 thePieces.Add(new TextPiece

@@ -65,7 +65,7 @@ namespace TouchGame.Game.Games
         {
             List<Piece> pieces = [];
             List<Piece> targetPieces = [];
-            List<Piece> choicePieces = [];
+            List<Piece> snapPieces = [];
             List<Piece> countersPieces = [];
             List<int> targetNumbers;
             if (randomTargetNumbers)
@@ -78,13 +78,13 @@ namespace TouchGame.Game.Games
             }
 
             // Targets
-            const int count = 10;
+            const int maxPieceCount = 10;
             foreach (var number in targetNumbers)
             {
                 Piece piece = new TextPiece
                 {
                     Text = number.ToString(),
-                    BackgroundColor = Microsoft.Maui.Graphics.Color.FromRgb(211, 211, 211)
+                    BackgroundColor = Colors.LightGray
                 };
                 piece.Behaviour = Behaviour.Fixed;
                 piece.Id = number.ToString();
@@ -101,7 +101,7 @@ namespace TouchGame.Game.Games
                     ValidSnapPieces = [piece.Id]
                 };
 
-                choicePieces.Add(snapPiece);
+                snapPieces.Add(snapPiece);
             }
 
             // Counters
@@ -110,7 +110,7 @@ namespace TouchGame.Game.Games
                 ImagePiece countPiece = new()
                 {
                     ImageSource = CountMatch1Game.ResolveDiceImageSource(number),
-                    BackgroundColor = Microsoft.Maui.Graphics.Colors.White,
+                    BackgroundColor = Colors.White,
                     ShowBorder = false,
                     Behaviour = Behaviour.Draggable,
                     Id = number.ToString()
@@ -123,13 +123,13 @@ namespace TouchGame.Game.Games
             countersPieces.Shuffle();
 
             // Arrange pieces
-            ArrangePiecesStretch(targetPieces, count, 0.5, true, 0.2, 0, 1);
-            ArrangePiecesStretch(choicePieces, count, 0.5, true, 0.2 + targetPieces[0].Size.Height * 1.2, 0, 1);
-            ArrangePiecesStretch(countersPieces.SubList(0, Math.Min(countersPieces.Count, 10)), count, 0.5, true, 0.8, 0, 1);
+            ArrangePiecesStretch(targetPieces, maxPieceCount, 0.5, true, 0.2, 0, 1);
+            ArrangePiecesStretch(snapPieces, maxPieceCount, 0.5, true, 0.2 + targetPieces[0].Size.Height * 1.2, 0, 1);
+            ArrangePiecesStretch(countersPieces.SubList(0, Math.Min(countersPieces.Count, maxPieceCount)), maxPieceCount, 0.5, true, 0.8, 0, 1);
 
             // Return all pieces
             pieces.AddRange(targetPieces);
-            pieces.AddRange(choicePieces);
+            pieces.AddRange(snapPieces);
             pieces.AddRange(countersPieces);
             return pieces;
         }

@@ -65,7 +65,7 @@ namespace TouchGame.Game.Games
         {
             List<Piece> pieces = [];
             List<Piece> targetPieces = [];
-            List<Piece> choicePieces = [];
+            List<Piece> snapPieces = [];
             List<Piece> numberPieces = [];
             List<int> targetNumbers;
             if (randomTargetNumbers)
@@ -76,22 +76,22 @@ namespace TouchGame.Game.Games
             {
                 targetNumbers = TheNumbers.SubList(0, targetPieceCount).ToList();
             }
-            const int count = 10;
+            const int maxPieceCount = 10;
 
             // Counts
             foreach (var number in targetNumbers)
             {
 
-                ImagePiece theWordPiece = new()
+                ImagePiece countPiece = new()
                 {
                     ImageSource = CountMatch1Game.ResolveDiceImageSource(number),
-                    BackgroundColor = Microsoft.Maui.Graphics.Color.FromRgb(211, 211, 211),
+                    BackgroundColor = Colors.LightGray,
                     ShowBorder = false,
                     Behaviour = Behaviour.Fixed,
                     Id = number.ToString()
                 };
 
-                targetPieces.Add(theWordPiece);
+                targetPieces.Add(countPiece);
             }
 
             // Snaps
@@ -104,7 +104,7 @@ namespace TouchGame.Game.Games
                     ValidSnapPieces = [piece.Id]
                 };
 
-                choicePieces.Add(snapPiece);
+                snapPieces.Add(snapPiece);
             }
 
             // Numbers
@@ -123,13 +123,13 @@ namespace TouchGame.Game.Games
             numberPieces.Shuffle();
 
             // Arrange pieces
-            ArrangePiecesStretch(targetPieces, count, 0.5, true, 0.2, 0, 1);
-            ArrangePiecesStretch(choicePieces, count, 0.5, true, 0.2 + targetPieces[0].Size.Height * 1.2, 0, 1);
-            ArrangePiecesStretch(numberPieces.SubList(0, Math.Min(numberPieces.Count, 10)), count, 0.5, true, 0.8, 0, 1);
+            ArrangePiecesStretch(targetPieces, maxPieceCount, 0.5, true, 0.2, 0, 1);
+            ArrangePiecesStretch(snapPieces, maxPieceCount, 0.5, true, 0.2 + targetPieces[0].Size.Height * 1.2, 0, 1);
+            ArrangePiecesStretch(numberPieces.SubList(0, Math.Min(numberPieces.Count, maxPieceCount)), maxPieceCount, 0.5, true, 0.8, 0, 1);
 
             // Return all pieces
             pieces.AddRange(targetPieces);
-            pieces.AddRange(choicePieces);
+            pieces.AddRange(snapPieces);
             pieces.AddRange(numberPieces);
             return pieces;
         }

@@ -64,7 +64,7 @@ class NumberMatch1Game : Game
             Piece piece = new TextPiece
             {
                 Text = number.ToString(),
-                BackgroundColor = Color.FromRgb(211, 211, 211)
+                BackgroundColor = Colors.LightGray
             };
             piece.Behaviour = Behaviour.Fixed;
             piece.Id = number.ToString();

@@ -75,7 +75,7 @@ class NumberMatch2Game : Game
                 Piece piece = new TextPiece
                 {
                     Text = i.ToString(),
-                    BackgroundColor = Color.FromRgb(211, 211, 211)
+                    BackgroundColor = Colors.LightGray
                 };
                 piece.Behaviour = Behaviour.Fixed;
                 piece.Id = i.ToString();

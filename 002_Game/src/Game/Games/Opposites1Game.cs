@@ -129,8 +129,7 @@ class Opposites1Game : Game
         
         while (targetPieces.Count < targetPieceCount)
         {
-            var selectedPieceIdx = Random.Next(pairInfos.Count);
-            var selectedInfo = pairInfos[selectedPieceIdx];
+            var selectedInfo = pairInfos[Random.Next(pairInfos.Count)];
 
             if (!targetPieces.Contains(selectedInfo))
             {
@@ -171,13 +170,13 @@ class Opposites1Game : Game
         
         var snapTargets = new List<Piece>();
         
-        foreach (var numberPiece in fixedPieces)
+        foreach (var fixedPiece in fixedPieces)
         {
             Piece snapPiece = new TextPiece
             {
                 Behaviour = Behaviour.SnapTarget,
                 Text = "?",
-                ValidSnapPieces = new List<string> {numberPiece.Id}
+                ValidSnapPieces = new List<string> {fixedPiece.Id}
             };
             snapTargets.Add(snapPiece);
         }

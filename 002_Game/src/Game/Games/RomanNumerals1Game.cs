@@ -101,7 +101,7 @@ class RomanNumerals1Game : Game
 
     public static string[] TheRomanSymbols = ["I", "V", "X", "L", "C", "D", "M"];
 
-    private static IEnumerable<Piece> BuildLevelPieces(bool romanIsResult, bool shuffleDragPieces, bool shuffleTargetPieces)
+    private static IEnumerable<Piece> BuildLevelPieces(bool romanIsQuestion, bool shuffleDragPieces, bool shuffleTargetPieces)
     {
         var pieces = new List<Piece>();
 
@@ -109,13 +109,13 @@ class RomanNumerals1Game : Game
 
         foreach (var romanSymbol in TheRomanSymbols)
         {
-            var label = romanIsResult ? romanSymbol : RomanNumerals.FromRoman(romanSymbol).ToString();
+            var label = romanIsQuestion ? romanSymbol : RomanNumerals.FromRoman(romanSymbol).ToString();
             fixedNumberPieces.Add(new TextPiece
             {
                 Behaviour = Behaviour.Fixed, 
                 Text = label, 
                 Id = romanSymbol,
-                BackgroundColor = Color.FromRgb(211, 211, 211)
+                BackgroundColor = Colors.LightGray
             });
         }
         
@@ -140,7 +140,7 @@ class RomanNumerals1Game : Game
         
         foreach (var romanSymbol in TheRomanSymbols)
         {
-            var label = romanIsResult ? RomanNumerals.FromRoman(romanSymbol).ToString() : romanSymbol;
+            var label = romanIsQuestion ? RomanNumerals.FromRoman(romanSymbol).ToString() : romanSymbol;
             dragPieces.Add(new TextPiece
             {
                 Behaviour = Behaviour.Draggable, 

@@ -82,9 +82,9 @@ internal class SpellingEnglish1Game : Game
     {
         if (!LevelIds.Contains(levelId))
             return null;
-        var order = LevelIds.IndexOf(levelId);
-        var level = new Level(levelId, order);
-        level.Pieces.AddRange(BuildLevelPieces(_wordInfos, WordInfo.Language.English, order));
+        var levelNumber = LevelIds.IndexOf(levelId);
+        var level = new Level(levelId, levelNumber);
+        level.Pieces.AddRange(BuildLevelPieces(_wordInfos, WordInfo.Language.English, levelNumber));
 
         return level;
     }
@@ -120,7 +120,7 @@ internal class SpellingEnglish1Game : Game
         ArrangePiecesStretch(piecesContainer1, maxPieceCount: piecesContainer1.Count, sizeGapRatio: 0.2, horizontal: true, offsetWidthHeight: 0.2);
         var container1Height = piecesContainer1[0].Size.Height;
         ArrangePiecesStretch(piecesContainer2, maxPieceCount: piecesContainer2.Count, sizeGapRatio: 0.2, horizontal: true, offsetWidthHeight: 0.2 + container1Height * 1.5);
-        ArrangePiecesStretch(piecesContainer3, maxPieceCount: piecesContainer2.Count, sizeGapRatio: 0.2, horizontal: true, offsetWidthHeight: 0.2 + container1Height * 1.5 * 2);
+        ArrangePiecesStretch(piecesContainer3, maxPieceCount: piecesContainer3.Count, sizeGapRatio: 0.2, horizontal: true, offsetWidthHeight: 0.2 + container1Height * 1.5 * 2);
 
         ArrangePiecesStretch(dragPieces, maxPieceCount: dragPieces.Count, sizeGapRatio: 0.2, horizontal: true, offsetWidthHeight: 0.8);
 

@@ -26,9 +26,9 @@ internal class SpellingEnglish2Game : Game
     {
         if (!LevelIds.Contains(levelId))
             return null;
-        var order = LevelIds.IndexOf(levelId);
-        var level = new Level(levelId, order);
-        level.Pieces.AddRange(BuildLevelPieces(_wordInfos, SpellingEnglish1Game.WordInfo.Language.English, order));
+        var levelNumber = LevelIds.IndexOf(levelId);
+        var level = new Level(levelId, levelNumber);
+        level.Pieces.AddRange(BuildLevelPieces(_wordInfos, SpellingEnglish1Game.WordInfo.Language.English, levelNumber));
 
         return level;
     }

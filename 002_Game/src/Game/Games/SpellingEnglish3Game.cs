@@ -63,30 +63,30 @@ class SpellingEnglish3Game : Game
         sourcePieces.Shuffle();
 
         // left board
-        const double horizonalMargin = 0.2;
-        const double verticalMargin = 0.2;
+        const double boardGapRatio = 0.2;
+        const double boardOffsetY = 0.2;
         ArrangePiecesStretch(leftBoardPieces, leftBoardPieces.Count, 
-            horizonalMargin, true, verticalMargin, 0, 1);
+            boardGapRatio, true, boardOffsetY, 0, 1);
         
         // right board
-        var startY = leftBoardPieces[0].Size.Height;
+        var boardPieceHeight = leftBoardPieces[0].Size.Height;
         ArrangePiecesStretch(rightBoardPieces, rightBoardPieces.Count,
-            horizonalMargin, true, verticalMargin + startY * 1.5, 0, 1);
+            boardGapRatio, true, boardOffsetY + boardPieceHeight * 1.5, 0, 1);
 
         // source pieces
-        const double horizontalMargin = 0.5;
-        const double verticalMargin2 = 0.8;
+        const double sourceGapRatio = 0.5;
+        const double sourceOffsetY = 0.8;
         ArrangePiecesStretch(sourcePieces.GetRange(0, sourcePieces.Count / 2), sourcePieces.Count / 2,
-            horizontalMargin, true, verticalMargin2, 0, 1);
-        var startY2 = sourcePieces[0].Size.Height;
+            sourceGapRatio, true, sourceOffsetY, 0, 1);
+        var sourcePieceHeight = sourcePieces[0].Size.Height;
         ArrangePiecesStretch(sourcePieces.GetRange(sourcePieces.Count / 2, sourcePieces.Count / 2), sourcePieces.Count / 2,
-            horizontalMargin, true, verticalMargin2 - startY2*1.2, 0, 1);
+            sourceGapRatio, true, sourceOffsetY - sourcePieceHeight*1.2, 0, 1);
         return leftBoardPieces.Concat(rightBoardPieces).Concat(sourcePieces);
     }
     
     static List<Piece> BuildWordPieces(WordInfo wordInfo, WordInfo.Language language)
         {
-            //target pieces = [ImagePiece] + [TransparentPiece] + (wordInfo.EnglishWord.Length characters) + to pad to 12 total pieces 
+            //target pieces = [ImagePiece] + [TransparentPiece] + (one snap target per letter of the word) + [TransparentPiece]s to pad to 12 total pieces
             var pieces = new List<Piece>();
 
             // add an image piece, followed by a transparent piece

@@ -61,15 +61,15 @@ internal class TimeMatch1Game : Game
         var pieces = new List<Piece>();
 
         var analogTargetPieces = new List<Piece>();
-        for (var count = 0; count < targetPieceCount; count++)
+        for (var i = 0; i < targetPieceCount; i++)
         {
-            Piece piece = new Pieces.AnalogClockPiece()
+            var piece = new Pieces.AnalogClockPiece()
             {
-                Time = timeList[count + startIndex],
-                BackgroundColor = Color.FromRgb(0xd3, 0xd3, 0xd3)
+                Time = timeList[i + startIndex],
+                BackgroundColor = Colors.LightGray
             };
             piece.Behaviour = Behaviour.Fixed;
-            piece.Id = ((Pieces.AnalogClockPiece)piece).Time.ToString();
+            piece.Id = piece.Time.ToString();
 
             analogTargetPieces.Add(piece);
         }
@@ -89,14 +89,14 @@ internal class TimeMatch1Game : Game
 
         var dragPieces = new List<Piece>();
 
-        for (var count = 0; count < 6; count++)
+        for (var i = 0; i < 6; i++)
         {
             Piece piece;
             if (dragPieceDigital)
             {
                 piece = new Pieces.DigitalClockPiece
                 {
-                    Time = timeList[count + startIndex],
+                    Time = timeList[i + startIndex],
                     BackgroundColor = Colors.White
                 };
             }
@@ -104,12 +104,12 @@ internal class TimeMatch1Game : Game
             {
                piece = new Pieces.AnalogClockPiece()
                {
-                  Time = timeList[count + startIndex],
+                  Time = timeList[i + startIndex],
                   BackgroundColor = Colors.White
                };
             }
             piece.Behaviour = Behaviour.Draggable;
-            piece.Id = timeList[count + startIndex].ToString();
+            piece.Id = timeList[i + startIndex].ToString();
             dragPieces.Add(piece);
         }
         dragPieces.Shuffle();
@@ -142,7 +142,7 @@ internal class TimeMatch1Game : Game
             Piece piece = new Pieces.AnalogClockPiece()
             {
                 Time = time,
-                BackgroundColor = Color.FromRgb(0xd3, 0xd3, 0xd3)
+                BackgroundColor = Colors.LightGray
             };
             piece.Behaviour = Behaviour.Fixed;
             piece.Id = time.ToString();

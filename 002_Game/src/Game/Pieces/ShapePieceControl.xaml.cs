@@ -9,19 +9,19 @@ namespace TouchGame.Game.Pieces
     {
         private static Dictionary<ShapePiece.ShapeColors, Color> ShapeColorsMapper = new Dictionary<ShapePiece.ShapeColors, Color>
         {
-            { ShapePiece.ShapeColors.Brown, Color.FromRgb(165, 42, 42) },
-            { ShapePiece.ShapeColors.White, Color.FromRgb(255, 255, 255) },
-            { ShapePiece.ShapeColors.Gray, Color.FromRgb(128, 128, 128) },
-            { ShapePiece.ShapeColors.DarkBlue, Color.FromRgb(0, 0, 139) },
-            { ShapePiece.ShapeColors.DarkGreen, Color.FromRgb(0, 100, 0) },
-            { ShapePiece.ShapeColors.LightBlue, Color.FromRgb(173, 216, 230) },
-            { ShapePiece.ShapeColors.LightGreen, Color.FromRgb(144, 238, 144) },
-            { ShapePiece.ShapeColors.Orange, Color.FromRgb(255, 165, 0) },
-            { ShapePiece.ShapeColors.Pink, Color.FromRgb(255, 192, 203) },
-            { ShapePiece.ShapeColors.Purple, Color.FromRgb(128, 0, 128) },
-            { ShapePiece.ShapeColors.Red, Color.FromRgb(255, 0, 0) },
+            { ShapePiece.ShapeColors.Brown, Colors.Brown },
+            { ShapePiece.ShapeColors.White, Colors.White },
+            { ShapePiece.ShapeColors.Gray, Colors.Gray },
+            { ShapePiece.ShapeColors.DarkBlue, Colors.DarkBlue },
+            { ShapePiece.ShapeColors.DarkGreen, Colors.DarkGreen },
+            { ShapePiece.ShapeColors.LightBlue, Colors.LightBlue },
+            { ShapePiece.ShapeColors.LightGreen, Colors.LightGreen },
+            { ShapePiece.ShapeColors.Orange, Colors.Orange },
+            { ShapePiece.ShapeColors.Pink, Colors.Pink },
+            { ShapePiece.ShapeColors.Purple, Colors.Purple },
+            { ShapePiece.ShapeColors.Red, Colors.Red },
             { ShapePiece.ShapeColors.Transparent, Colors.Transparent },
-            { ShapePiece.ShapeColors.Yellow, Color.FromRgb(255, 255, 0) },
+            { ShapePiece.ShapeColors.Yellow, Colors.Yellow },
         };
 
         private ShapePiece.ShapeTypes __shapeType = ShapePiece.ShapeTypes.None;

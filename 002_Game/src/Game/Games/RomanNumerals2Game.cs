@@ -68,7 +68,7 @@ class RomanNumerals2Game : Game
         pickedNumerals.Shuffle();
         pickedNumerals = pickedNumerals.SubList(0, 4).ToList();
 
-        var tmp = 0d;
+        var equationHeight = 0d;
         for (var i = 0; i < 4; i++)
         {
             var pieces = new List<Piece>();
@@ -76,13 +76,13 @@ class RomanNumerals2Game : Game
             {
                 Behaviour = Behaviour.Fixed,
                 Text = resultIsRoman ? pickedNumerals[i].ToString() : RomanNumerals.ToRoman(pickedNumerals[i]),
-                BackgroundColor = Color.FromRgb(211, 211, 211)
+                BackgroundColor = Colors.LightGray
             });
             pieces.Add(new Pieces.TextPiece()
             {
                 Behaviour = Behaviour.Fixed,
                 Text = "=",
-                BackgroundColor = Color.FromRgb(211, 211, 211)
+                BackgroundColor = Colors.LightGray
             });
             pieces.Add(new Pieces.TextPiece()
             {
@@ -95,14 +95,14 @@ class RomanNumerals2Game : Game
             if (i == 0)
             {
                 ArrangePiecesStretch(pieces, pieces.Count, 0.2, true, 0.2, 0.1, 0.5);
-                tmp = pieces[0].Size.Height;
+                equationHeight = pieces[0].Size.Height;
             }
             else if (i == 1)
                 ArrangePiecesStretch(pieces, pieces.Count, 0.2, true, 0.2, 0.5, 0.9);
             else if (i == 2)
-                ArrangePiecesStretch(pieces, pieces.Count, 0.2, true, 0.2 + (tmp * 1.5), 0.1, 0.5);
+                ArrangePiecesStretch(pieces, pieces.Count, 0.2, true, 0.2 + (equationHeight * 1.5), 0.1, 0.5);
             else if (i == 3)
-                ArrangePiecesStretch(pieces, pieces.Count, 0.2, true, 0.2 + (tmp * 1.5), 0.5, 0.9);
+                ArrangePiecesStretch(pieces, pieces.Count, 0.2, true, 0.2 + (equationHeight * 1.5), 0.5, 0.9);
 
             newPieces.AddRange(pieces);
         }
@@ -123,35 +123,35 @@ class RomanNumerals2Game : Game
         }
         showRomanNumerals.Shuffle();
 
-        var tmp2 = 0d;
-        var pieces1 = new List<Piece>();
+        var dragPieceHeight = 0d;
+        var dragPiecesRow1 = new List<Piece>();
         for (var i = 0; i < 8; i++)
         {
-            pieces1.Add(new Pieces.TextPiece()
+            dragPiecesRow1.Add(new Pieces.TextPiece()
             {
                 Behaviour = Behaviour.Draggable,
                 Text = !resultIsRoman ? showRomanNumerals[i].ToString() : RomanNumerals.ToRoman(showRomanNumerals[i]),
                 Id = showRomanNumerals[i].ToString()
             });
         }
-        ArrangePiecesStretch(pieces1, pieces1.Count, 0.5, true, 0.8, 0, 1);
-        tmp2 = pieces1[0].Size.Height;
+        ArrangePiecesStretch(dragPiecesRow1, dragPiecesRow1.Count, 0.5, true, 0.8, 0, 1);
+        dragPieceHeight = dragPiecesRow1[0].Size.Height;
 
 
-        var pieces2 = new List<Piece>();
+        var dragPiecesRow2 = new List<Piece>();
         for (var i = 8; i < 16; i++)
         {
-            pieces2.Add(new Pieces.TextPiece()
+            dragPiecesRow2.Add(new Pieces.TextPiece()
             {
                 Behaviour = Behaviour.Draggable,
                 Text = !resultIsRoman ? showRomanNumerals[i].ToString() : RomanNumerals.ToRoman(showRomanNumerals[i]),
                 Id = showRomanNumerals[i].ToString()
             });
         }
-        ArrangePiecesStretch(pieces2, pieces2.Count, 0.5, true, 0.8 - (tmp2 * 1.2), 0, 1);
+        ArrangePiecesStretch(dragPiecesRow2, dragPiecesRow2.Count, 0.5, true, 0.8 - (dragPieceHeight * 1.2), 0, 1);
 
-        newPieces.AddRange(pieces1);
-        newPieces.AddRange(pieces2);
+        newPieces.AddRange(dragPiecesRow1);
+        newPieces.AddRange(dragPiecesRow2);
 
         return newPieces;
     }
