@@ -23,15 +23,15 @@ namespace TouchGame.Utils
             GetImageSource("TouchGame.Assets.Images.stars-5.png");
         }
 
-        public static ImageSource GetImageSource(string image)
+        public static ImageSource GetImageSource(string resourceName)
         {
-            ImageSource im;
-            if (!_imageCache.TryGetValue(image, out im))
+            ImageSource imageSource;
+            if (!_imageCache.TryGetValue(resourceName, out imageSource))
             {
-                im = ImageSource.FromResource(image);
-                _imageCache.Add(image, im);
+                imageSource = ImageSource.FromResource(resourceName);
+                _imageCache.Add(resourceName, imageSource);
             }
-            return im;
+            return imageSource;
         }
     }
 }

@@ -10,8 +10,8 @@ namespace TouchGame.Tests.Screens;
 // and time on the virtual clock; what shows is read through Visible(), saved progress through LevelInfoManager.
 public class ScreenTests : IDisposable
 {
-	static readonly Category Colors = GameBase.Categories[0];
-	static readonly GameBase FirstGame = Colors.Games[0];
+	static readonly Category ColorsCategory = GameBase.Categories[0];
+	static readonly GameBase FirstGame = ColorsCategory.Games[0];
 
 	readonly string _directory = Path.Combine (Path.GetTempPath (), "ScreenTests-" + Guid.NewGuid ().ToString ("N"));
 	readonly TextWriter _oldOut = Console.Out;
@@ -55,7 +55,7 @@ public class ScreenTests : IDisposable
 	[Fact]
 	public void AGame_ListsItsLevels_TheSecondLocked_AndTappingItOpensNothing ()
 	{
-		_device.Tap (Colors.Name);
+		_device.Tap (ColorsCategory.Name);
 		Assert.True (_device.Tap (FirstGame.Name));
 
 		Assert.Equal (Enumerable.Range (1, FirstGame.LevelIds.Count).Select (n => n.ToString ()), Shown<Label> ().Where (l => l.StyleId == "_levelNumberLabel").Select (l => l.Text));
@@ -73,7 +73,7 @@ public class ScreenTests : IDisposable
 		OpenFirstLevel ();
 
 		var (board, bounds) = Board ();
-		Assert.Equal (Microsoft.Maui.Graphics.Colors.White, Screen ().Single (item => item.Element == board).Path.Last ().BackgroundColor);
+		Assert.Equal (Colors.White, Screen ().Single (item => item.Element == board).Path.Last ().BackgroundColor);
 		var pieces = Within (board).OfType<PieceWrapperControl> ().ToList ();
 		Assert.NotEmpty (pieces);
 		Assert.Contains (Within (board).OfType<Label> (), label => label.Text == "?");
@@ -128,7 +128,7 @@ public class ScreenTests : IDisposable
 		Assert.Equal ((FirstGame.Name, "Completed 1", "stars-1"), Items ()[0]);
 
 		Assert.True (_device.Tap ("button-back.png"));
-		Assert.Equal ((Colors.Name, "Completed 1", "stars-1"), Items ()[0]);
+		Assert.Equal ((ColorsCategory.Name, "Completed 1", "stars-1"), Items ()[0]);
 	}
 
 	[Fact]
@@ -139,17 +139,17 @@ public class ScreenTests : IDisposable
 		_device.Wait (6000);
 		for (int i = 0; i < 3; i++)
 			_device.Tap ("button-back.png");
-		Assert.Equal ((Colors.Name, "Completed 1", "stars-1"), Items ()[0]);
+		Assert.Equal ((ColorsCategory.Name, "Completed 1", "stars-1"), Items ()[0]);
 
 		Assert.True (_device.Tap ("Clear Progress"));
 
-		Assert.Equal ((Colors.Name, "Completed 0", "stars-0"), Items ()[0]);
+		Assert.Equal ((ColorsCategory.Name, "Completed 0", "stars-0"), Items ()[0]);
 		Assert.Equal (0, LevelInfoManager.Instance.GetLevelInfo (FirstGame.LevelIds[0]).CompletedCount);
 	}
 
 	void OpenFirstLevel ()
 	{
-		_device.Tap (Colors.Name);
+		_device.Tap (ColorsCategory.Name);
 		_device.Tap (FirstGame.Name);
 		Assert.True (_device.Tap ("1"));
 	}

@@ -34,7 +34,7 @@ public partial class CategoryOrGameItem
         Update();
     }
 
-    public event EventHandler Tabbed = delegate { };
+    public event EventHandler Tapped = delegate { };
     
     private CategoryOrGameItem()
     {
@@ -55,7 +55,7 @@ public partial class CategoryOrGameItem
 
     private void this_OnClick(object sender, EventArgs e)
     {
-        Tabbed(this, EventArgs.Empty);
+        Tapped(this, EventArgs.Empty);
     }
 
     public void Update()
@@ -65,7 +65,6 @@ public partial class CategoryOrGameItem
 
         int totalLevels = 0;
         int wonLevels = 0;
-        int wonCount = 0;
 
         if (Category is not null)
         {
@@ -82,7 +81,6 @@ public partial class CategoryOrGameItem
                     {
                         wonStars += levelInfo.Stars;
                         wonLevels++;
-                        wonCount += levelInfo.CompletedCount;
                     }
                 }
             }
@@ -103,7 +101,6 @@ public partial class CategoryOrGameItem
                 {
                     wonStars += levelInfo.Stars;
                     wonLevels++;
-                    wonCount += levelInfo.CompletedCount;
                 }
             }
             

@@ -62,7 +62,7 @@ public partial class LevelItem : ContentView
         return LevelColors[colorIndex];
     }
 
-    public event EventHandler Tabbed = delegate { };
+    public event EventHandler Tapped = delegate { };
 
     public Game.Game Game { get; private set; }
     public Guid LevelId { get; private set; }
@@ -123,6 +123,6 @@ public partial class LevelItem : ContentView
 
     private void this_OnClick(object sender, EventArgs e)
     {
-        this.Tabbed(this, EventArgs.Empty);
+        this.Tapped(this, EventArgs.Empty);
     }
 }

@@ -14,7 +14,7 @@ public class LevelsView : ViewBase
         foreach (var levelId in game.LevelIds)
         {
             var item = new LevelItem(game, levelId, previousLevelId);
-            item.Tabbed += Item_Tabbed;
+            item.Tapped += Item_Tapped;
             _items.Add(item);
             previousLevelId = levelId;
         }
@@ -37,7 +37,7 @@ public class LevelsView : ViewBase
     {
     }
 
-    private void Item_Tabbed(object sender, EventArgs e)
+    private void Item_Tapped(object sender, EventArgs e)
     {
         var item = (LevelItem)sender;
         if (!item.Locked)

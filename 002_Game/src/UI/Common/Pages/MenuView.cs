@@ -34,7 +34,7 @@ public class MenuView : ViewBase
         }
 
         foreach (var item in _items)
-            item.Tabbed += Item_Tabbed;
+            item.Tapped += Item_Tapped;
         _itemList.Items = _items;
 
         Content = CreateScreen(header, _itemList);
@@ -93,7 +93,7 @@ public class MenuView : ViewBase
         UpdateItems();
     }
 
-    private void Item_Tabbed(object sender, EventArgs e)
+    private void Item_Tapped(object sender, EventArgs e)
     {
         var item = (CategoryOrGameItem)sender;
         if (item.Category != null)
