@@ -246,7 +246,7 @@ namespace TouchGame.Game
                                 {
                                     position = snapTargetControl.PixelBounds.Position();
                                     _moveInfo.SnapTargetPiece = snapTargetPiece;
-                                    if (_pieceWrapperControlToPieceDictionary[pieceWrapperControl].SnapOnWrongTargets)
+                                    if (piece.SnapOnWrongTargets)
                                         pieceWrapperControl.SizeRequest = snapTargetControl.PixelBounds.Size;
                                     Utils.SoundPlayer.PlaySnap();
                                     break;
@@ -304,7 +304,7 @@ namespace TouchGame.Game
                         foreach (Piece snapTargetPiece in _snapTargetSnappedPieceDictionary.Keys)
                             if (_snapTargetSnappedPieceDictionary[snapTargetPiece] != null)
                                 completedSnapTargetsCount++;
-                        Progress = (double)completedSnapTargetsCount / (double)_snapTargetSnappedPieceDictionary.Count;
+                        Progress = (double)completedSnapTargetsCount / _snapTargetSnappedPieceDictionary.Count;
                         Utils.SoundPlayer.PlaySnapSuccess();
                         if (completedSnapTargetsCount == _snapTargetSnappedPieceDictionary.Count)
                         {

@@ -93,7 +93,7 @@ namespace TouchGame.Game
                     shuffled.Add(GetRandomValues(possibleValues, count, count <= possibleValues.Count));
                 if (unique)
                 {
-                    bool unique2 = true;
+                    bool allDistinct = true;
                     for (int i = 0; i < count; i++)
                     {
                         for (int j = 0; j < count; j++)
@@ -108,14 +108,14 @@ namespace TouchGame.Game
                                     }
                                 if (allEqual)
                                 {
-                                    unique2 = false;
+                                    allDistinct = false;
                                     break;
                                 }
                             }
-                        if (!unique2)
+                        if (!allDistinct)
                             break;
                     }
-                    if (unique2)
+                    if (allDistinct)
                         break;
                 }
                 else
@@ -127,10 +127,10 @@ namespace TouchGame.Game
             List<List<object>> ret = new List<List<object>>();
             for (int i = 0; i < count; i++)
             {
-                List<object> obj = new List<object>();
+                List<object> row = new List<object>();
                 foreach (List<object> values in shuffled)
-                    obj.Add(values[i]);
-                ret.Add(obj);
+                    row.Add(values[i]);
+                ret.Add(row);
             }
             return ret;
         }

@@ -15,13 +15,13 @@ public partial class LevelCompleteControl : ContentView
     private Timer _timer;
 
     private int _stars = 0;
-    private int _onStars = 0;
+    private int _shownStars = 0;
 
     private bool _enableNextLevel;
 
-    public event EventHandler ReplayLevelButtonClicked = (e, x) => { };
-    public event EventHandler NextLevelButtonClicked = (e, x) => { };
-    public event EventHandler LevelsButtonClicked = (e, x) => { };
+    public event EventHandler ReplayLevelButtonClicked = (sender, e) => { };
+    public event EventHandler NextLevelButtonClicked = (sender, e) => { };
+    public event EventHandler LevelsButtonClicked = (sender, e) => { };
 
     public LevelCompleteControl()
     {
@@ -46,7 +46,7 @@ public partial class LevelCompleteControl : ContentView
     public void Activate(int stars, bool enableNextLevel)
     {
 	_stars = stars;
-	_onStars = 0;
+	_shownStars = 0;
 
 	_enableNextLevel = enableNextLevel;
 
@@ -84,7 +84,7 @@ public partial class LevelCompleteControl : ContentView
 
     private bool _timer_TimerElapsed(object? sender, object tag)
     {
-	switch (_onStars)
+	switch (_shownStars)
 	{
 	    case 0:
 		_starsControl.Stars = 1;
@@ -108,9 +108,9 @@ public partial class LevelCompleteControl : ContentView
 		break;
 	}
 
-	_onStars++;
+	_shownStars++;
 
-	if (_onStars == _stars)
+	if (_shownStars == _stars)
 	{
 	    _replayButton.InputTransparent = false;
 	    _replayButton.Opacity = 1;

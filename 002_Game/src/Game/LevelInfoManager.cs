@@ -22,11 +22,11 @@ internal class LevelInfoManager
 	    var tokens = values.Split('#');
 	    foreach (var token in tokens)
 	    {
-		var splitedToken = token.Split('¤');
-		if (splitedToken.Length == 3
-		    && Guid.TryParse(splitedToken[0], out Guid levelId)
-		    && int.TryParse(splitedToken[1], out int stars)
-		    && int.TryParse(splitedToken[2], out int completedCount))
+		var fields = token.Split('¤');
+		if (fields.Length == 3
+		    && Guid.TryParse(fields[0], out Guid levelId)
+		    && int.TryParse(fields[1], out int stars)
+		    && int.TryParse(fields[2], out int completedCount))
 		{
 		    _levelInfoDictionary.Add(levelId, new LevelInfo() { Stars = stars, CompletedCount = completedCount });
 		}

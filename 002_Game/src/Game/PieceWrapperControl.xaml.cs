@@ -66,6 +66,6 @@ public partial class PieceWrapperControl : Microsoft.Maui.Controls.ContentView
 
     private void Grid_OnDown(object sender, DownUpEventArgs e)
     {
-        (PieceControl as PieceControl).Activated();
+        PieceControl.Activated();
     }
 }

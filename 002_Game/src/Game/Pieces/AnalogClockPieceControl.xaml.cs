@@ -30,10 +30,8 @@ public sealed partial class AnalogClockPieceControl : PieceControl
 	
 	private void UpdateTimeUI()
 	{
-		var hoursRotationDeg = (double)Time.TotalHours / 12 * 360;
-		_hourHand.Rotation = hoursRotationDeg;
+		_hourHand.Rotation = Time.TotalHours / 12 * 360;
 
-		var minutesRotationDeg = (double)Time.TotalMinutes / 60 * 360;
-		_minuteHand.Rotation = minutesRotationDeg;
+		_minuteHand.Rotation = Time.TotalMinutes / 60 * 360;
 	}
 }

@@ -27,7 +27,7 @@ public sealed partial class Color9PieceControl : PieceControl
 
       set
       {
-         if ((object)__color1 == value)
+         if (__color1 == value)
             return;
 
          __color1 = value;
@@ -42,7 +42,7 @@ public sealed partial class Color9PieceControl : PieceControl
 
       set
       {
-         if ((object)__color2 == value)
+         if (__color2 == value)
             return;
 
          __color2 = value;
@@ -57,7 +57,7 @@ public sealed partial class Color9PieceControl : PieceControl
 
       set
       {
-         if ((object)__color3 == value)
+         if (__color3 == value)
             return;
 
          __color3 = value;
@@ -72,7 +72,7 @@ public sealed partial class Color9PieceControl : PieceControl
 
       set
       {
-         if ((object)__color4 == value)
+         if (__color4 == value)
             return;
 
          __color4 = value;
@@ -87,7 +87,7 @@ public sealed partial class Color9PieceControl : PieceControl
 
       set
       {
-         if ((object)__color5 == value)
+         if (__color5 == value)
             return;
 
          __color5 = value;
@@ -102,7 +102,7 @@ public sealed partial class Color9PieceControl : PieceControl
 
       set
       {
-         if ((object)__color6 == value)
+         if (__color6 == value)
             return;
 
          __color6 = value;
@@ -117,7 +117,7 @@ public sealed partial class Color9PieceControl : PieceControl
 
       set
       {
-         if ((object)__color7 == value)
+         if (__color7 == value)
             return;
 
          __color7 = value;
@@ -132,7 +132,7 @@ public sealed partial class Color9PieceControl : PieceControl
 
       set
       {
-         if ((object)__color8 == value)
+         if (__color8 == value)
             return;
 
          __color8 = value;
@@ -147,7 +147,7 @@ public sealed partial class Color9PieceControl : PieceControl
 
       set
       {
-         if ((object)__color9 == value)
+         if (__color9 == value)
             return;
 
          __color9 = value;

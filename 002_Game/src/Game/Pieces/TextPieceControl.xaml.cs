@@ -1,6 +1,5 @@
 using System;
 using Microsoft.Maui.Graphics;
-using TouchGame.Game.Pieces;
 
 namespace TouchGame.Game.Pieces
 {
