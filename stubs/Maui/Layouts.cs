@@ -135,9 +135,9 @@ namespace Microsoft.Maui.Controls
 		internal override Size MeasureContent ()
 		{
 			var padding = Padding;
-			var rights = VisibleChildren.Select (child => Bounds (child, 0, 0)).ToList ();
-			return new Size ((rights.Count == 0 ? 0 : rights.Max (r => r.Right)) + padding.Left + padding.Right,
-				(rights.Count == 0 ? 0 : rights.Max (r => r.Bottom)) + padding.Top + padding.Bottom);
+			var childBounds = VisibleChildren.Select (child => Bounds (child, 0, 0)).ToList ();
+			return new Size ((childBounds.Count == 0 ? 0 : childBounds.Max (r => r.Right)) + padding.Left + padding.Right,
+				(childBounds.Count == 0 ? 0 : childBounds.Max (r => r.Bottom)) + padding.Top + padding.Bottom);
 		}
 
 		void LayoutChild (VisualElement child)

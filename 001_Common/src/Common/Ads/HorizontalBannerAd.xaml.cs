@@ -26,8 +26,7 @@ namespace Common.Ads
         return __adsId;
       } set {
         __adsId = value;
-        var adsId = __adsId;
-        _mtAdView.AdsId = adsId;
+        _mtAdView.AdsId = __adsId;
       }
 		}
 
@@ -42,25 +41,25 @@ namespace Common.Ads
 
 		#endregion
 
-		#region _mtAdView_AdVOpened
+		#region _mtAdView_AdsOpened
 
-		void _mtAdView_AdVOpened (object sender, EventArgs e)
+		void _mtAdView_AdsOpened (object sender, EventArgs e)
 		{
 		}
 
 		#endregion
 
-		#region _mtAdView_AdVImpression
+		#region _mtAdView_AdsImpression
 
-		void _mtAdView_AdVImpression (object sender, EventArgs e)
+		void _mtAdView_AdsImpression (object sender, EventArgs e)
 		{
 		}
 
 		#endregion
 
-		#region _mtAdView_AdVClosed
+		#region _mtAdView_AdsClosed
 
-		void _mtAdView_AdVClosed (object sender, EventArgs e)
+		void _mtAdView_AdsClosed (object sender, EventArgs e)
 		{
 		}
 
@@ -74,17 +73,17 @@ namespace Common.Ads
 
 		#endregion
 
-		#region _mtAdView_AdFailedToLoad
+		#region _mtAdView_AdsFailedToLoad
 
-		void _mtAdView_AdFailedToLoad (object sender, MTEventArgs e)
+		void _mtAdView_AdsFailedToLoad (object sender, MTEventArgs e)
 		{
 		}
 
 		#endregion
 
-		#region _mtAdView_AdLoaded
+		#region _mtAdView_AdsLoaded
 
-		void _mtAdView_AdLoaded (object sender, EventArgs e)
+		void _mtAdView_AdsLoaded (object sender, EventArgs e)
 		{
 		}
 

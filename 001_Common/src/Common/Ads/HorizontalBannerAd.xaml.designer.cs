@@ -31,11 +31,11 @@ namespace Common.Ads
 			_mtAdView = __MTAdView_MTAdView1;
 			__MTAdView_MTAdView1.SetValue(Plugin.MauiMTAdmob.Controls.MTAdView.AdSizeProperty, Plugin.MauiMTAdmob.Extra.BannerSize.Banner);
 			__MTAdView_MTAdView1.AdsClicked += _mtAdView_AdsClicked;
-			__MTAdView_MTAdView1.AdsClosed += _mtAdView_AdVClosed;
-			__MTAdView_MTAdView1.AdsFailedToLoad += _mtAdView_AdFailedToLoad;
-			__MTAdView_MTAdView1.AdsImpression += _mtAdView_AdVImpression;
-			__MTAdView_MTAdView1.AdsLoaded += _mtAdView_AdLoaded;
-			__MTAdView_MTAdView1.AdsOpened += _mtAdView_AdVOpened;
+			__MTAdView_MTAdView1.AdsClosed += _mtAdView_AdsClosed;
+			__MTAdView_MTAdView1.AdsFailedToLoad += _mtAdView_AdsFailedToLoad;
+			__MTAdView_MTAdView1.AdsImpression += _mtAdView_AdsImpression;
+			__MTAdView_MTAdView1.AdsLoaded += _mtAdView_AdsLoaded;
+			__MTAdView_MTAdView1.AdsOpened += _mtAdView_AdsOpened;
 			__MTAdView_MTAdView1.Loaded += _mtAdView_OnLoaded;
 			this.SetValue(Microsoft.Maui.Controls.ContentView.ContentProperty, __MTAdView_MTAdView1);
 			#pragma warning restore CA1416

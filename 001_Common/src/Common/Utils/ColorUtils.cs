@@ -33,19 +33,19 @@ namespace Common.Utils
 		{
 			if ((excludeViews == null) || (excludeViews.Contains (view) == false)) {
 				view.BackgroundColor = GetRandomColor ();
-				var layout = view as Microsoft.Maui.Controls.Compatibility.Layout;
-				var layout2 = view as Layout;
+				var compatibilityLayout = view as Microsoft.Maui.Controls.Compatibility.Layout;
+				var layout = view as Layout;
 
-				if (layout != null) {
-					foreach (Element element in layout.Children) {
+				if (compatibilityLayout != null) {
+					foreach (Element element in compatibilityLayout.Children) {
 						var elementAsView = element as View;
 						if (elementAsView != null) {
 							SetRandomBackgroundColorsOnVisualTree (elementAsView, excludeViews);
 						}
 					}
 				}
-				else if (layout2 != null) {
-					foreach (IView element in layout2.Children) {
+				else if (layout != null) {
+					foreach (IView element in layout.Children) {
 						var elementAsView = element as View;
 						if (elementAsView != null) {
 							SetRandomBackgroundColorsOnVisualTree (elementAsView, excludeViews);

@@ -100,7 +100,7 @@ namespace Common.Utils
 
 		public static string Compress (this string str)
 		{
-			byte[] originalAsByteArray = System.Text.Encoding.UTF8.GetBytes (str);
+			byte[] originalAsByteArray = Encoding.UTF8.GetBytes (str);
 
 			MemoryStream compressedMemoryStream = new MemoryStream ();
 
@@ -111,12 +111,12 @@ namespace Common.Utils
 			var compressedAsByteArray = new byte[compressedMemoryStream.Length];
 			compressedMemoryStream.Read (compressedAsByteArray, 0, compressedAsByteArray.Length);
 
-			//  Add in the 'Original' preable to indicate the original string length
-			var originalLengthAsByteArray = new byte[compressedAsByteArray.Length + 4];
-			Buffer.BlockCopy (compressedAsByteArray, 0, originalLengthAsByteArray, 4, compressedAsByteArray.Length);
-			Buffer.BlockCopy (BitConverter.GetBytes (originalAsByteArray.Length), 0, originalLengthAsByteArray, 0, 4);
+			//  Add in the 'Original' preamble to indicate the original string length
+			var lengthPrefixedCompressed = new byte[compressedAsByteArray.Length + 4];
+			Buffer.BlockCopy (compressedAsByteArray, 0, lengthPrefixedCompressed, 4, compressedAsByteArray.Length);
+			Buffer.BlockCopy (BitConverter.GetBytes (originalAsByteArray.Length), 0, lengthPrefixedCompressed, 0, 4);
 
-			return Convert.ToBase64String (originalLengthAsByteArray);
+			return Convert.ToBase64String (lengthPrefixedCompressed);
 		}
 
 		#endregion
@@ -125,13 +125,13 @@ namespace Common.Utils
 
 		public static string Decompress (this string str)
 		{
-			byte[] decompressedAsByteArray = Convert.FromBase64String (str);
+			byte[] lengthPrefixedCompressed = Convert.FromBase64String (str);
 
 			using (var compressedMemoryStream = new MemoryStream ()) {
-				//  Get back the 'Original' preable that indicates the original string length -- this is needed so we can pre-allocate our result byte[] (instead of using a loop or ByteArrayComparer)
-				int decompressedLength = BitConverter.ToInt32 (decompressedAsByteArray, 0);
+				//  Get back the 'Original' preamble that indicates the original string length -- this is needed so we can pre-allocate our result byte[] (instead of using a loop or ByteArrayComparer)
+				int decompressedLength = BitConverter.ToInt32 (lengthPrefixedCompressed, 0);
 
-				compressedMemoryStream.Write (decompressedAsByteArray, 4, decompressedAsByteArray.Length - 4);
+				compressedMemoryStream.Write (lengthPrefixedCompressed, 4, lengthPrefixedCompressed.Length - 4);
 
 				var resultAsByteArray = new byte[decompressedLength];
 				compressedMemoryStream.Position = 0;

@@ -33,8 +33,7 @@ namespace Common.Utils
 
 		private bool TimerCallback (object tag)
 		{
-			var temp = TimerElapsed;
-			return (temp?.Invoke (this, tag) == true);
+			return (TimerElapsed?.Invoke (this, tag) == true);
 		}
 
 		#endregion

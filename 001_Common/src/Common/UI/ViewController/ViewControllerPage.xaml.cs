@@ -42,12 +42,12 @@ namespace Common.UI.ViewController
 			view.ViewController = this;
 
 			if (_grid.Children.Any ()) {
-				var viewTemp = (ViewBase)_grid.Children.Last ();
-				_grid.Children.Remove (viewTemp);
+				var previousView = (ViewBase)_grid.Children.Last ();
+				_grid.Children.Remove (previousView);
 
-				_pageStack.Add (viewTemp);
+				_pageStack.Add (previousView);
 
-				viewTemp.Hided (false);
+				previousView.Hided (false);
 			}
 
 			_grid.Children.Add (view);
@@ -69,11 +69,11 @@ namespace Common.UI.ViewController
 			}
 
 			if (_pageStack.Any ()) {
-				var viewTemp = _pageStack.Last ();
-				_pageStack.Remove (viewTemp);
-				_grid.Children.Add (viewTemp);
+				var previousView = _pageStack.Last ();
+				_pageStack.Remove (previousView);
+				_grid.Children.Add (previousView);
 
-				viewTemp.Shown (false);
+				previousView.Shown (false);
 			}
 		}
 
