@@ -123,7 +123,6 @@ class RomanNumerals2Game : Game
         }
         showRomanNumerals.Shuffle();
 
-        var dragPieceHeight = 0d;
         var dragPiecesRow1 = new List<Piece>();
         for (var i = 0; i < 8; i++)
         {
@@ -135,7 +134,7 @@ class RomanNumerals2Game : Game
             });
         }
         ArrangePiecesStretch(dragPiecesRow1, dragPiecesRow1.Count, 0.5, true, 0.8, 0, 1);
-        dragPieceHeight = dragPiecesRow1[0].Size.Height;
+        var dragPieceHeight = dragPiecesRow1[0].Size.Height;
 
 
         var dragPiecesRow2 = new List<Piece>();
